@@ -1,0 +1,5 @@
+namespace Com.Mapbox.Plugin.MapsCompass {
+	public class Resource : _Microsoft.Android.Resource.Designer.Resource
+	{
+	}
+}

@@ -1,0 +1,10 @@
+namespace MapboxMaui
+{
+    /// <summary>
+    /// A typed wrapper whose Value is the plain string it carries.
+    /// </summary>
+    public interface INamedString
+    {
+        string Value { get; }
+    }
+}
