@@ -1,6 +1,7 @@
 using GeoJSON.Text.Feature;
 using GeoJSON.Text.Geometry;
 using System.Runtime.CompilerServices;
+using TransportMapMaui.Extensions;
 using TransportMapMaui.Services;
 using TransportMapMaui.Utils;
 using Color = Microsoft.Maui.Graphics.Color;
@@ -142,7 +143,7 @@ public static class FeatureProvider
                 if (int.TryParse(item.Properties["LINEID"].ToString(), out var lid)
                     && lid > 0 && colors.TryGetValue(lid, out var colorst))
                 {
-                    var transportIcon = GetTransportIcon(station.TransportType, ColorsUtils.GetCounterColor(Microsoft.Maui.Graphics.Color.FromArgb(colorst)));
+                    var transportIcon = GetTransportIcon(station.TransportType, Microsoft.Maui.Graphics.Color.FromArgb(colorst).ToCounterColor());
 
                     item.Properties.Add("ICONNAME", transportIcon);
                 }
@@ -191,7 +192,7 @@ public static class FeatureProvider
         // runs for any id and throws if it is absent.
         if (topLineID > 0)
         {
-            item.Properties.Add("ABCOLOR", ColorsUtils.GetCounterColor(Microsoft.Maui.Graphics.Color.FromArgb(colors[topLineID])) == Microsoft.Maui.Graphics.Colors.White ? "white" : "black");
+            item.Properties.Add("ABCOLOR", Microsoft.Maui.Graphics.Color.FromArgb(colors[topLineID]).ToCounterColor() == Microsoft.Maui.Graphics.Colors.White ? "white" : "black");
         }
 
         item.Properties.Add("COLORID", distinctColors[colors[topLineID]]);

@@ -16,16 +16,16 @@ public class GridWithFormsCapabilityExtensions : Grid
     protected void AddToGrid(View view, int left, int top, int columnSpan = 0, int rowSpan = 0)
     {
         Children.Add(view);
-        SetRow(view, top);
-        SetColumn(view, left);
+        SetRow((BindableObject)view, top);
+        SetColumn((BindableObject)view, left);
         if (columnSpan != 0)
         {
-            SetColumnSpan(view, columnSpan);
+            SetColumnSpan((BindableObject)view, columnSpan);
         }
 
         if (rowSpan != 0)
         {
-            SetRowSpan(view, rowSpan);
+            SetRowSpan((BindableObject)view, rowSpan);
         }
     }
 }

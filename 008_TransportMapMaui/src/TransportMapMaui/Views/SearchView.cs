@@ -1,5 +1,6 @@
 using System.Collections.Specialized;
 using System.Windows.Input;
+using Microsoft.Maui.Layouts;
 using CommunityToolkit.Maui.Core.Platform;
 using CommunityToolkit.Mvvm.Input;
 using Localization;
@@ -139,8 +140,8 @@ public class SearchView : MaterialFrame
 		// The theme is merged before the next line reads the "Gray700" resource from it.
 		Resources.MergedDictionaries.Add(new BaseTheme());
 		
-		SetAppThemeColor(BackgroundColorProperty, Colors.White, (Color)Resources["Gray700"]);
-		SetAppThemeColor(BorderColorProperty, Colors.DarkGrey, Colors.Transparent);
+		this.SetAppThemeColor(BackgroundColorProperty, Colors.White, (Color)Resources["Gray700"]);
+		this.SetAppThemeColor(BorderColorProperty, Colors.DarkGrey, Colors.Transparent);
 		CornerRadius = (float) CORNER_RADIUS;
 		Elevation = 0;
 		HasShadow = false;
@@ -235,7 +236,7 @@ public class SearchView : MaterialFrame
 			Text = "",
 			Padding = new Thickness(8, 2, 8, 0)
 		};
-		label.SetAppThemeColor(TextColorProperty, Colors.Black, Colors.White);
+		label.SetAppThemeColor(Label.TextColorProperty, Colors.Black, Colors.White);
 		return label;
 	}
 
@@ -261,7 +262,7 @@ public class SearchView : MaterialFrame
 			TextColor = Colors.Gray,
 			Padding = new Thickness(0, 4, 0, 2)
 		};
-		label.SetAppThemeColor(TextColorProperty, Colors.DarkGray, Colors.LightGray);
+		label.SetAppThemeColor(Label.TextColorProperty, Colors.DarkGray, Colors.LightGray);
 		return label;
 	}
 
@@ -273,7 +274,7 @@ public class SearchView : MaterialFrame
 			Text = "",
 			Padding = new Thickness(8, 0)
 		};
-		label.SetAppThemeColor(TextColorProperty, Colors.Black, Colors.White);
+		label.SetAppThemeColor(Label.TextColorProperty, Colors.Black, Colors.White);
 		return label;
 	}
 
@@ -298,7 +299,7 @@ public class SearchView : MaterialFrame
 			Text = Strings.search_lines,
 			Padding = new Thickness(0, 0, 0, 2)
 		};
-		label.SetAppThemeColor(TextColorProperty, Colors.DarkGray, Colors.LightGray);
+		label.SetAppThemeColor(Label.TextColorProperty, Colors.DarkGray, Colors.LightGray);
 		return label;
 	}
 

@@ -12,11 +12,9 @@ using Microsoft.Maui.Controls;
 using MapboxMaui.Query;
 using System.Collections.Concurrent;
 using TransportMapMaui.Services;
-using TransportMapMaui.Resources.Localization;
 using System.Reactive.Linq;
 using SkiaSharp;
 using CommunityToolkit.Maui.Views;
-using TransportMapMaui.Helper;
 using CommunityToolkit.Maui.Alerts;
 using System.Runtime.CompilerServices;
 using System.Net;
@@ -25,10 +23,8 @@ using GeoJSON.Text.Geometry;
 using Microsoft.Maui.Graphics;
 using System.Collections.ObjectModel;
 using System.Collections.Specialized;
-using TransportMapMaui.Managers;
 using TransportMapMaui.Views.MapBox;
 using MapboxMaui.Coordinate;
-using TransportMapMaui.Views.CustomCell;
 namespace TransportMapMaui.Views.MapBox
 {
     public class MapViewWrapup : ContentView

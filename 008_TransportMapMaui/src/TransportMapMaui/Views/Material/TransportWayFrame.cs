@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using Microsoft.Maui.Controls;
-using TransportMapMaui.Db;
 using TransportMapMaui.Extensions;
 using TransportMapMaui.Models;
 
