@@ -21,5 +21,9 @@ namespace TransportMapMaui.Services.Settings
         /// Routes are kept as a JSON string rather than a typed collection.
         /// </summary>
         string RoutesJson { get; set; }
+        /// <summary>
+        /// Base address of the data server (database version and file, feedback); the host sets it.
+        /// </summary>
+        string ServerAddress { get; set; }
     }
 }
