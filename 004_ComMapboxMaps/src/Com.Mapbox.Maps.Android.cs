@@ -613,7 +613,7 @@ namespace Com.Mapbox.Maps {
 		{
 			// Set when Java constructed the object and is activating this managed peer, so no
 			// second Java instance is created.
-			if (((global::Java.Lang.Object) this).Handle != IntPtr.Zero)
+			if (((global::Java.Lang.Throwable) this).Handle != IntPtr.Zero)
 				return;
 
 				// TransferLocalRef hands the new local reference to this wrapper, which then owns
@@ -628,7 +628,7 @@ namespace Com.Mapbox.Maps {
 		[global::Android.Runtime.Register (".ctor", "(Ljava/lang/String;)V", "")]
 		public unsafe MapboxConfigurationException (string? message) : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
-			if (((global::Java.Lang.Object) this).Handle != IntPtr.Zero)
+			if (((global::Java.Lang.Throwable) this).Handle != IntPtr.Zero)
 				return;
 
 			// Java string for the constructor argument. A null message is passed as a null

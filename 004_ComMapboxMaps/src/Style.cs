@@ -172,7 +172,7 @@ namespace Com.Mapbox.Maps
         /// <summary>
         /// Whether or not the Style is valid (i.e. loaded and not terminated)
         /// </summary>
-        public bool IsValid
+        public unsafe bool IsValid
         {
             [Register("isValid", "()Z", "")]
             get

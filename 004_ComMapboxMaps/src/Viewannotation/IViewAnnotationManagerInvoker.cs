@@ -123,12 +123,12 @@ namespace Com.Mapbox.Maps.Viewannotation {
 			global::Com.Mapbox.Maps.Viewannotation.IViewAnnotationManager __this = global::Java.Lang.Object.GetObject<global::Com.Mapbox.Maps.Viewannotation.IViewAnnotationManager> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
 			// The managed dictionary is copied into a new local Java reference. Ownership of that
 			// reference passes to the JNI caller through the return value.
-			return JavaDictionary<global::Android.Views.View, global::Com.Mapbox.Maps.Viewannotation.ViewAnnotationOptions>.ToLocalJniHandle (__this.Annotations);
+			return JavaDictionary<global::Android.Views.View, global::Com.Mapbox.Maps.ViewAnnotationOptions>.ToLocalJniHandle (__this.Annotations);
 		}
 #pragma warning restore 0169
 
 		IntPtr id_getAnnotations;
-		public global::System.Collections.Generic.IDictionary<global::Android.Views.View, global::Com.Mapbox.Maps.Viewannotation.ViewAnnotationOptions>? Annotations {
+		public global::System.Collections.Generic.IDictionary<global::Android.Views.View, global::Com.Mapbox.Maps.ViewAnnotationOptions>? Annotations {
 			get {
 				// Method IDs are resolved lazily on first use and cached per instance, because
 				// class_ref belongs to this instance. A zero value means the lookup has not
@@ -138,7 +138,7 @@ namespace Com.Mapbox.Maps.Viewannotation {
 				// TransferLocalRef gives the new dictionary wrapper ownership of the local
 				// reference returned by getAnnotations, so no separate DeleteLocalRef is needed
 				// here.
-				return JavaDictionary<global::Android.Views.View, global::Com.Mapbox.Maps.Viewannotation.ViewAnnotationOptions>.FromJniHandle (JNIEnv.CallObjectMethod (Handle, id_getAnnotations), JniHandleOwnership.TransferLocalRef);
+				return JavaDictionary<global::Android.Views.View, global::Com.Mapbox.Maps.ViewAnnotationOptions>.FromJniHandle (JNIEnv.CallObjectMethod (Handle, id_getAnnotations), JniHandleOwnership.TransferLocalRef);
 			}
 		}
 
@@ -241,13 +241,13 @@ namespace Com.Mapbox.Maps.Viewannotation {
 		{
 			global::Com.Mapbox.Maps.Viewannotation.IViewAnnotationManager __this = global::Java.Lang.Object.GetObject<global::Com.Mapbox.Maps.Viewannotation.IViewAnnotationManager> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
 			global::Android.Views.View? view = global::Java.Lang.Object.GetObject<global::Android.Views.View> (native_view, JniHandleOwnership.DoNotTransfer)!;
-			global::Com.Mapbox.Maps.Viewannotation.ViewAnnotationOptions? options = global::Java.Lang.Object.GetObject<global::Com.Mapbox.Maps.Viewannotation.ViewAnnotationOptions> (native_options, JniHandleOwnership.DoNotTransfer)!;
+			global::Com.Mapbox.Maps.ViewAnnotationOptions? options = global::Java.Lang.Object.GetObject<global::Com.Mapbox.Maps.ViewAnnotationOptions> (native_options, JniHandleOwnership.DoNotTransfer)!;
 			__this.AddViewAnnotation (view!, options!);
 		}
 #pragma warning restore 0169
 
 		IntPtr id_addViewAnnotation_Landroid_view_View_Lcom_mapbox_maps_ViewAnnotationOptions_;
-		public unsafe void AddViewAnnotation (global::Android.Views.View view, global::Com.Mapbox.Maps.Viewannotation.ViewAnnotationOptions options)
+		public unsafe void AddViewAnnotation (global::Android.Views.View view, global::Com.Mapbox.Maps.ViewAnnotationOptions options)
 		{
 			if (id_addViewAnnotation_Landroid_view_View_Lcom_mapbox_maps_ViewAnnotationOptions_ == IntPtr.Zero)
 				id_addViewAnnotation_Landroid_view_View_Lcom_mapbox_maps_ViewAnnotationOptions_ = JNIEnv.GetMethodID (class_ref, "addViewAnnotation", "(Landroid/view/View;Lcom/mapbox/maps/ViewAnnotationOptions;)V");
@@ -271,7 +271,7 @@ namespace Com.Mapbox.Maps.Viewannotation {
 		static IntPtr n_AddViewAnnotation_ILcom_mapbox_maps_ViewAnnotationOptions_ (IntPtr jnienv, IntPtr native__this, int resId, IntPtr native_options)
 		{
 			global::Com.Mapbox.Maps.Viewannotation.IViewAnnotationManager __this = global::Java.Lang.Object.GetObject<global::Com.Mapbox.Maps.Viewannotation.IViewAnnotationManager> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
-			global::Com.Mapbox.Maps.Viewannotation.ViewAnnotationOptions? options = global::Java.Lang.Object.GetObject<global::Com.Mapbox.Maps.Viewannotation.ViewAnnotationOptions> (native_options, JniHandleOwnership.DoNotTransfer)!;
+			global::Com.Mapbox.Maps.ViewAnnotationOptions? options = global::Java.Lang.Object.GetObject<global::Com.Mapbox.Maps.ViewAnnotationOptions> (native_options, JniHandleOwnership.DoNotTransfer)!;
 			// The view produced by the managed implementation is returned as a new local
 			// reference, which the Java caller then owns.
 			return JNIEnv.ToLocalJniHandle (__this.AddViewAnnotation (resId, options!));
@@ -279,7 +279,7 @@ namespace Com.Mapbox.Maps.Viewannotation {
 #pragma warning restore 0169
 
 		IntPtr id_addViewAnnotation_ILcom_mapbox_maps_ViewAnnotationOptions_;
-		public unsafe global::Android.Views.View AddViewAnnotation (int resId, global::Com.Mapbox.Maps.Viewannotation.ViewAnnotationOptions options)
+		public unsafe global::Android.Views.View AddViewAnnotation (int resId, global::Com.Mapbox.Maps.ViewAnnotationOptions options)
 		{
 			if (id_addViewAnnotation_ILcom_mapbox_maps_ViewAnnotationOptions_ == IntPtr.Zero)
 				id_addViewAnnotation_ILcom_mapbox_maps_ViewAnnotationOptions_ = JNIEnv.GetMethodID (class_ref, "addViewAnnotation", "(ILcom/mapbox/maps/ViewAnnotationOptions;)Landroid/view/View;");
@@ -433,13 +433,13 @@ namespace Com.Mapbox.Maps.Viewannotation {
 #pragma warning restore 0169
 
 		IntPtr id_getViewAnnotationOptions_Landroid_view_View_;
-		public unsafe global::Com.Mapbox.Maps.Viewannotation.ViewAnnotationOptions GetViewAnnotationOptions (global::Android.Views.View view)
+		public unsafe global::Com.Mapbox.Maps.ViewAnnotationOptions GetViewAnnotationOptions (global::Android.Views.View view)
 		{
 			if (id_getViewAnnotationOptions_Landroid_view_View_ == IntPtr.Zero)
 				id_getViewAnnotationOptions_Landroid_view_View_ = JNIEnv.GetMethodID (class_ref, "getViewAnnotationOptions", "(Landroid/view/View;)Lcom/mapbox/maps/ViewAnnotationOptions;");
 			JValue* __args = stackalloc JValue [1];
 			__args [0] = new JValue (view);
-			return global::Java.Lang.Object.GetObject<global::Com.Mapbox.Maps.Viewannotation.ViewAnnotationOptions> (JNIEnv.CallObjectMethod (Handle, id_getViewAnnotationOptions_Landroid_view_View_, __args), JniHandleOwnership.TransferLocalRef)!;
+			return global::Java.Lang.Object.GetObject<global::Com.Mapbox.Maps.ViewAnnotationOptions> (JNIEnv.CallObjectMethod (Handle, id_getViewAnnotationOptions_Landroid_view_View_, __args), JniHandleOwnership.TransferLocalRef)!;
 		}
 
 		static Delegate? cb_getViewAnnotationOptions_Lcom_mapbox_maps_AnnotatedLayerFeature_;
@@ -460,13 +460,13 @@ namespace Com.Mapbox.Maps.Viewannotation {
 #pragma warning restore 0169
 
 		IntPtr id_getViewAnnotationOptions_Lcom_mapbox_maps_AnnotatedLayerFeature_;
-		public unsafe global::Com.Mapbox.Maps.Viewannotation.ViewAnnotationOptions GetViewAnnotationOptions (global::Com.Mapbox.Maps.AnnotatedLayerFeature annotatedLayerFeature)
+		public unsafe global::Com.Mapbox.Maps.ViewAnnotationOptions GetViewAnnotationOptions (global::Com.Mapbox.Maps.AnnotatedLayerFeature annotatedLayerFeature)
 		{
 			if (id_getViewAnnotationOptions_Lcom_mapbox_maps_AnnotatedLayerFeature_ == IntPtr.Zero)
 				id_getViewAnnotationOptions_Lcom_mapbox_maps_AnnotatedLayerFeature_ = JNIEnv.GetMethodID (class_ref, "getViewAnnotationOptions", "(Lcom/mapbox/maps/AnnotatedLayerFeature;)Lcom/mapbox/maps/ViewAnnotationOptions;");
 			JValue* __args = stackalloc JValue [1];
 			__args [0] = new JValue (annotatedLayerFeature);
-			return global::Java.Lang.Object.GetObject<global::Com.Mapbox.Maps.Viewannotation.ViewAnnotationOptions> (JNIEnv.CallObjectMethod (Handle, id_getViewAnnotationOptions_Lcom_mapbox_maps_AnnotatedLayerFeature_, __args), JniHandleOwnership.TransferLocalRef)!;
+			return global::Java.Lang.Object.GetObject<global::Com.Mapbox.Maps.ViewAnnotationOptions> (JNIEnv.CallObjectMethod (Handle, id_getViewAnnotationOptions_Lcom_mapbox_maps_AnnotatedLayerFeature_, __args), JniHandleOwnership.TransferLocalRef)!;
 		}
 
 		static Delegate? cb_removeAllViewAnnotations;
@@ -565,13 +565,13 @@ namespace Com.Mapbox.Maps.Viewannotation {
 		{
 			global::Com.Mapbox.Maps.Viewannotation.IViewAnnotationManager __this = global::Java.Lang.Object.GetObject<global::Com.Mapbox.Maps.Viewannotation.IViewAnnotationManager> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
 			global::Android.Views.View? view = global::Java.Lang.Object.GetObject<global::Android.Views.View> (native_view, JniHandleOwnership.DoNotTransfer)!;
-			global::Com.Mapbox.Maps.Viewannotation.ViewAnnotationOptions? options = global::Java.Lang.Object.GetObject<global::Com.Mapbox.Maps.Viewannotation.ViewAnnotationOptions> (native_options, JniHandleOwnership.DoNotTransfer)!;
+			global::Com.Mapbox.Maps.ViewAnnotationOptions? options = global::Java.Lang.Object.GetObject<global::Com.Mapbox.Maps.ViewAnnotationOptions> (native_options, JniHandleOwnership.DoNotTransfer)!;
 			return __this.UpdateViewAnnotation (view!, options!);
 		}
 #pragma warning restore 0169
 
 		IntPtr id_updateViewAnnotation_Landroid_view_View_Lcom_mapbox_maps_ViewAnnotationOptions_;
-		public unsafe bool UpdateViewAnnotation (global::Android.Views.View view, global::Com.Mapbox.Maps.Viewannotation.ViewAnnotationOptions options)
+		public unsafe bool UpdateViewAnnotation (global::Android.Views.View view, global::Com.Mapbox.Maps.ViewAnnotationOptions options)
 		{
 			if (id_updateViewAnnotation_Landroid_view_View_Lcom_mapbox_maps_ViewAnnotationOptions_ == IntPtr.Zero)
 				id_updateViewAnnotation_Landroid_view_View_Lcom_mapbox_maps_ViewAnnotationOptions_ = JNIEnv.GetMethodID (class_ref, "updateViewAnnotation", "(Landroid/view/View;Lcom/mapbox/maps/ViewAnnotationOptions;)Z");

@@ -22,7 +22,7 @@ namespace Com.Mapbox.Maps.Plugins.Annotations.Generated
 		/// Managed implementor of the Java click-listener interface; the base call passes no handle
 		/// so the Java peer can be created below with the runtime type of this instance.
 		/// </summary>
-		public IOnPolygonAnnotationClickListenerImplementor (object sender) : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+		public unsafe IOnPolygonAnnotationClickListenerImplementor (object sender) : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
 			// A non-zero Handle means the Java peer already exists and is bound, so creating a
 			// second Java instance must be skipped.

@@ -11,7 +11,7 @@ namespace Com.Mapbox.Maps.Plugins.Annotations.Generated {
 		object sender;
 		public EventHandler<global::Com.Mapbox.Maps.Plugins.Annotations.Generated.PolylineAnnotationClickEventArgs> Handler;
 
-		public IOnPolylineAnnotationClickListenerImplementor (object sender) :
+		public unsafe IOnPolylineAnnotationClickListenerImplementor (object sender) :
 			base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
 			// A non-zero handle means the Java side already created this peer and is binding to

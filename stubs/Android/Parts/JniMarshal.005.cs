@@ -1,0 +1,3 @@
+// Stand-in for the generator's per-assembly _JniMarshal_* delegates that part 005 uses but lost (compiled into 005).
+internal delegate void _JniMarshal_PPL_V (nint jnienv, nint klass, nint p0);
+internal delegate bool _JniMarshal_PPL_Z (nint jnienv, nint klass, nint p0);
