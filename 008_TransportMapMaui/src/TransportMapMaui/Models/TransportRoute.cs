@@ -128,7 +128,7 @@ namespace TransportMapMaui.Models
             // when the last way has no StationB.
             return new TransportRoute()
             {
-                ID = Guid.NewGuid().ToString(),
+                ID = guid ?? Guid.NewGuid().ToString(),
                 ColorValueFrom = $"#{firstWay.TopLineColor}",
                 StationIdFrom = firstWay.StationA.Name,
                 TypeFrom = firstWay.StationA.TypeID,

@@ -738,7 +738,7 @@ namespace TransportMapMaui.Views.MapBox
                 // The state is recorded after the data is applied, so a data handler waiting on
                 // the lock sees the new map state only once this stage's work is on the map.
                 mapLoadingState = newMapLoadingState;
-                if (dataLoadingState.Equals(DataLoadingState.LinesPlatesLoaded) && mapLoadingState.Equals(MapLoadingState.StyleLoaded))
+                if (dataLoadingState.Equals(DataLoadingState.LinesPlatesLoaded) && (int)mapLoadingState >= (int)MapLoadingState.StyleLoaded)
                     OnMapInitFinishedCommand?.Execute(null);
             }
         }
@@ -819,10 +819,10 @@ namespace TransportMapMaui.Views.MapBox
                         throw new Exception("Unknown DataLoadingState");
                 }
                 dataLoadingState = newDataLoadingState;
-                // The init-finished command fires only when the last data stage lands while the
-                // map state is StyleLoaded. The same check in OnMapLoadingStateChanged covers the
-                // opposite arrival order. It never fires while the state is MapLoaded.
-                if (dataLoadingState.Equals(DataLoadingState.LinesPlatesLoaded) && mapLoadingState.Equals(MapLoadingState.StyleLoaded))
+                // The init-finished command fires when the last data stage lands once the style
+                // is loaded. The same check in OnMapLoadingStateChanged covers the opposite
+                // arrival order, so it can fire more than once (again after a theme change).
+                if (dataLoadingState.Equals(DataLoadingState.LinesPlatesLoaded) && (int)mapLoadingState >= (int)MapLoadingState.StyleLoaded)
                     OnMapInitFinishedCommand?.Execute(null);
             }
         }
