@@ -122,6 +122,22 @@ public sealed class HostDeviceInfo : IDeviceInfo
     public DeviceType DeviceType => DeviceType.Virtual;
 }
 
+/// <summary>Android's text sizes for MAUI's named font sizes (Medium, Large...).</summary>
+public class FontNamedSizes : Microsoft.Maui.Controls.Internals.IFontNamedSizeService
+{
+    public double GetNamedSize(NamedSize size, Type targetElementType, bool useOldSizes) => size switch
+    {
+        NamedSize.Micro => 10,
+        NamedSize.Small => 14,
+        NamedSize.Medium => 17,
+        NamedSize.Large => 22,
+        NamedSize.Title => 24,
+        NamedSize.Subtitle => 16,
+        NamedSize.Caption => 12,
+        _ => 14
+    };
+}
+
 static class Essentials
 {
     public static void Install(UiThread ui, IPreferences preferences, IFileSystem fileSystem, IConnectivity connectivity,
@@ -135,6 +151,7 @@ static class Essentials
         Hook(typeof(AppInfo), "SetCurrent", appInfo);
         Hook(typeof(DeviceDisplay), "SetCurrent", display);
         Hook(typeof(DeviceInfo), "SetCurrent", device);
+        DependencyService.Register<Microsoft.Maui.Controls.Internals.IFontNamedSizeService, FontNamedSizes>();
     }
 
     static void Hook(Type type, string name, params object[] args)

@@ -6,6 +6,7 @@ using TransportMapMaui.Services;
 using TransportMapMaui.Utils;
 using Color = Microsoft.Maui.Graphics.Color;
 using Colors = Microsoft.Maui.Graphics.Colors;
+using Point = GeoJSON.Text.Geometry.Point;
 
 namespace TransportMapMaui.Models;
 

@@ -14,6 +14,13 @@ public class LayerParameters : ILayerParameters
 	public bool IsVisible { get; set; } = true;
 
 	/// <summary>
+	/// A layer with no style filter; MinZoom stays 0.
+	/// </summary>
+	public LayerParameters(string sourceID, string layerID) : this(sourceID, layerID, null)
+	{
+	}
+
+	/// <summary>
 	/// MinZoom stays 0 here.
 	/// </summary>
 	public LayerParameters(string sourceID, string layerID, string styleID)

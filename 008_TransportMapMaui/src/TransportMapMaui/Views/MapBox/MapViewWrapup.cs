@@ -21,6 +21,7 @@ using System.Net;
 using System.Text.Json;
 using GeoJSON.Text.Geometry;
 using Microsoft.Maui.Graphics;
+using Point = Microsoft.Maui.Graphics.Point;
 using System.Collections.ObjectModel;
 using System.Collections.Specialized;
 using TransportMapMaui.Views.MapBox;
