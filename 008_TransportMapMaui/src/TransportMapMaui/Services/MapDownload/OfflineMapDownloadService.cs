@@ -28,8 +28,8 @@ public class OfflineMapDownloadService : IOfflineMapDownloadService
             return done.Task;
         }
 
-        var bounds = MapProperties.map_bounds.Split(';').Select(x => double.Parse(x) / 100d).ToArray();
-        var (north, west, south, east) = (bounds[2], bounds[3], bounds[4], bounds[5]);
+        var bounds = MapProperties.map_bounds.Split(';').Select(double.Parse).ToArray();
+        var (north, west, south, east) = (bounds[2] / 100, bounds[3] / 100, bounds[4] / 100, bounds[5] / 100);
         var styleUri = (theme == AppTheme.Dark ? MapboxStyle.DARK : MapboxStyle.MAPBOX_STREETS).ToString();
         var region = new TileRegionLoadOptions
         {
