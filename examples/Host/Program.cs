@@ -1,7 +1,11 @@
 using TransportMapMaui.Example;
 
 // Does the Android host's part: starts the app, waits for its start, prints what the screen shows.
-using var host = await StartedApp.StartAsync();
+// An optional argument is the data server's address (the app's ServerAddress setting).
+using var host = await StartedApp.StartAsync(new TransportMapMaui.Host.AppHostOptions
+{
+    BeforeStart = _ => Preferences.Set("ServerAddress", args.FirstOrDefault() ?? string.Empty)
+});
 
 var (page, map, viewModel) = host.RunOnUi(() => (host.Page!, StartedApp.Map(host), StartedApp.ViewModel(host)));
 host.RunOnUi(() =>
