@@ -12,7 +12,7 @@ public sealed class DataRulesTests : IDisposable
     private static readonly string Sample = Path.Combine(AppContext.BaseDirectory, "Resources", "Raw", DataBaseService.DbFileName);
 
     private readonly Files files = new();
-    private readonly Settings settings = new();
+    private readonly MemorySettings settings = new();
     private readonly DataBaseService db;
 
     public DataRulesTests() => db = new DataBaseService(files);
@@ -185,23 +185,5 @@ public sealed class DataRulesTests : IDisposable
         }
         public void CopyFromLocalFileToLocalFile(string from, string to, bool overwrite = true) => File.Copy(GetLocalFilePath(from), GetLocalFilePath(to), overwrite);
         public void RemoveLocalFile(string fileName) => File.Delete(GetLocalFilePath(fileName));
-    }
-
-    private sealed class Settings : ISettingsService
-    {
-        public bool AllowGpsLocation { get; set; }
-        public int DbVersion { get; set; }
-        public int FeedbackRejectedCount { get; set; }
-        public bool Purchased { get; set; }
-        public bool OptionSelected { get; set; }
-        public DateTime? PurchaseDate { get; set; }
-        public DateTime? LastSelectDate { get; set; }
-        public DateTime? FirstLaunchDate { get; set; }
-        public bool OfflineMapDownloaded { get; set; }
-        public bool UserTrackVisible { get; set; }
-        public bool BusVisible { get; set; }
-        public string LocalizedPrice { get; set; } = "";
-        public string RoutesJson { get; set; } = "";
-        public string ServerAddress { get; set; } = "";
     }
 }

@@ -125,24 +125,6 @@ public class ServiceRulesTests
     private static TransportRoute Route(string id, params long[] stops) =>
         new() { ID = id, ColorValueFrom = "#FF0000", ColorValueTo = "#00FF00", StationIdFrom = "A", StationIdTo = "B", Stops = stops };
 
-    private sealed class MemorySettings : ISettingsService
-    {
-        public bool AllowGpsLocation { get; set; }
-        public int DbVersion { get; set; }
-        public int FeedbackRejectedCount { get; set; }
-        public bool Purchased { get; set; }
-        public bool OptionSelected { get; set; }
-        public DateTime? PurchaseDate { get; set; }
-        public DateTime? LastSelectDate { get; set; }
-        public DateTime? FirstLaunchDate { get; set; }
-        public bool OfflineMapDownloaded { get; set; }
-        public bool UserTrackVisible { get; set; } = true;
-        public bool BusVisible { get; set; } = true;
-        public string LocalizedPrice { get; set; } = "";
-        public string RoutesJson { get; set; } = "[]";
-        public string ServerAddress { get; set; } = "";
-    }
-
     private sealed class MemoryPreferences : IPreferences
     {
         private readonly Dictionary<string, object?> _values = [];
