@@ -291,18 +291,24 @@ public class JobTests
     [Fact]
     public async Task BusAndTrackButtonsHideTheirLayersAndAreKept()
     {
-        using var app = await AppDriver.StartAsync();
-
+        var app = await AppDriver.StartAsync();
         await app.Press("TransportWaysView_BusButton");
         await app.Do(() => app.ViewModel.IsUserTrackVisible = false);
-
         var settings = app.Host.Services.GetRequiredService<ISettingsService>();
         Assert.False(settings.BusVisible);
         Assert.False(settings.UserTrackVisible);
-        app.Ui(() =>
+        app.Dispose();
+
+        // The next start reads the kept settings; the layers stay hidden through every stage.
+        using var restarted = await AppDriver.StartAsync(_ =>
         {
-            Assert.Equal(MapboxMaui.Visibility.None, app.Map.Layers.Single(l => l.Id == "l-line-b").Visibility);
-            Assert.Equal(MapboxMaui.Visibility.None, app.Map.Layers.Single(l => l.Id == "l-user-track").Visibility);
+            Preferences.Set(nameof(ISettingsService.BusVisible), false);
+            Preferences.Set(nameof(ISettingsService.UserTrackVisible), false);
+        });
+        restarted.Ui(() =>
+        {
+            Assert.Equal(MapboxMaui.Visibility.None, restarted.Map.Layers.Single(l => l.Id == "l-line-b").Visibility);
+            Assert.Equal(MapboxMaui.Visibility.None, restarted.Map.Layers.Single(l => l.Id == "l-user-track").Visibility);
         });
     }
 

@@ -497,15 +497,12 @@ namespace TransportMapMaui.Views.MapBox
                 propertyChanged: (bindable, oldValue, newValue) =>
                 {
                     var view = (MapViewWrapup)bindable;
-                    // Before the LayerManager exists, the value is kept and applied once layers
-                    // are added. A later value overwrites an earlier one that was still pending.
+                    // The value is kept and applied again whenever layers are added, since a
+                    // rebuild gives them their default visibility. A later value overwrites it.
+                    view._pendingUserTrackVisibility = (bool?)newValue;
                     if (view.LayerManager != null)
                     {
                         view.ChangeLayerVisibility(new[] { "l-user-track" }, (bool)newValue);
-                    }
-                    else
-                    {
-                        view._pendingUserTrackVisibility = (bool?)newValue;
                     }
                 });
 
@@ -524,16 +521,13 @@ namespace TransportMapMaui.Views.MapBox
                 propertyChanged: (bindable, oldValue, newValue) =>
                 {
                     var view = (MapViewWrapup)bindable;
+                    view._pendingBusVisibility = (bool?)newValue;
                     if (view.LayerManager != null)
                     {
                         view.ChangeLayerVisibility(new[] { "l-line-b", "l-line-b-dash", "l-label-station-b",
                             "l-label-station-b-sel", "l-line-b-hl",
                             "l-line-b-dash", "l-line-b-dash-hl", "l-line-b-dash-sel", "l-line-b-sel", "l-station-b",
                             "l-station-b-sel", "l-b-i-station-r" }, (bool)newValue);
-                    }
-                    else
-                    {
-                        view._pendingBusVisibility = (bool?)newValue;
                     }
                 });
 
@@ -915,8 +909,8 @@ namespace TransportMapMaui.Views.MapBox
         }
 
         /// <summary>
-        /// Each pending value is applied once and then cleared, so a later layer rebuild does not
-        /// apply a stale value again.
+        /// The last value set is applied after every layer rebuild, since AddLayers gives the
+        /// layers their default visibility again.
         /// </summary>
         private void ApplyPendingVisibilityChanges()
         {
@@ -926,13 +920,11 @@ namespace TransportMapMaui.Views.MapBox
                     "l-label-station-b-sel", "l-line-b-hl", "l-line-b-dash", "l-line-b-dash-hl",
                     "l-line-b-dash-sel", "l-line-b-sel", "l-station-b", "l-station-b-sel", "l-b-i-station-r" },
                     _pendingBusVisibility.Value);
-                _pendingBusVisibility = null;
             }
 
             if (_pendingUserTrackVisibility.HasValue)
             {
                 ChangeLayerVisibility(new[] { "l-user-track" }, _pendingUserTrackVisibility.Value);
-                _pendingUserTrackVisibility = null;
             }
         }
 
