@@ -36,6 +36,7 @@ public class JobTests
             Assert.Contains(app.Map.Images, i => i.Id == "101" && i.Bitmap != null);
             Assert.False(app.ViewModel.IsInProgress);
         });
+        await app.Snack(Strings.trial_term_notice);
         Assert.Empty(app.Host.Errors);
     }
 
@@ -118,6 +119,19 @@ public class JobTests
     }
 
     [Fact]
+    public async Task AfterTheMostWaysTheNextStationIsRefused()
+    {
+        using var app = await AppDriver.StartAsync();
+
+        for (var i = 0; i <= MapViewModel.MAX_WAYS; i++)
+            await app.TapStation(i % 2 == 0 ? 101 : 103);
+        await app.TapStation(102);
+
+        await app.Snack(Strings.max_ways_reached);
+        app.Ui(() => Assert.Equal(MapViewModel.MAX_WAYS, app.ViewModel.TransportWays.Count));
+    }
+
+    [Fact]
     public async Task ARouteIsSavedOnceAndRestoredFromTheRoutesPopup()
     {
         using var app = await AppDriver.StartAsync();
@@ -168,7 +182,15 @@ public class JobTests
         await app.TapView("SchedulesBarView");
 
         var popup = await app.Popup<SchedulesPopupView>();
-        app.Ui(() => Assert.Equal(2, popup.GetVisualTreeDescendants().OfType<ScheduleGrid>().Count()));
+        app.Ui(() =>
+        {
+            // One day header and grid per distinct day set: weekdays, then the weekend.
+            Assert.Equal(2, popup.GetVisualTreeDescendants().OfType<ScheduleGrid>().Count());
+            var texts = popup.GetVisualTreeDescendants().OfType<Label>().Select(l => l.Text).ToList();
+            Assert.Equal(7, texts.Count(t => t == "•"));
+            Assert.Contains(texts, t => t.EndsWith($"(18 {Strings.schedule_min})"));
+            Assert.Contains("Westpark", texts);
+        });
     }
 
     [Fact]
@@ -272,6 +294,10 @@ public class JobTests
         });
         await app.Press("TransportWaysView_UserLocationButton");
         app.Ui(() => Assert.Equal(app.ViewModel.CurrentLocation!.Latitude, app.Map.CameraOptions.Center.Latitude, 6));
+
+        await app.Menu(Strings.settings_location_off);
+        Assert.False(app.Host.Services.GetRequiredService<ISettingsService>().AllowGpsLocation);
+        app.Ui(() => Assert.Null(app.ViewModel.CurrentLocation));
     }
 
     [Fact]

@@ -122,6 +122,19 @@ public class ServiceRulesTests
         Assert.NotNull(settings.PurchaseDate);
     }
 
+    [Fact]
+    public void LocationServiceReportsTheFirstFixThenOnlyMovesOfFiveMetres()
+    {
+        var service = new LocationService();
+        var reported = new List<Location>();
+        service.LocationChanged += (_, location) => reported.Add(location);
+
+        foreach (var latitude in new[] { 53.55, 53.55002, 53.5501 })
+            service.OnLocationChanged(new Android.Locations.Location("gps") { Latitude = latitude, Longitude = 10 });
+
+        Assert.Equal(new[] { 53.55, 53.5501 }, reported.Select(l => l.Latitude));
+    }
+
     private static TransportRoute Route(string id, params long[] stops) =>
         new() { ID = id, ColorValueFrom = "#FF0000", ColorValueTo = "#00FF00", StationIdFrom = "A", StationIdTo = "B", Stops = stops };
 
