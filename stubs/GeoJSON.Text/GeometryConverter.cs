@@ -36,8 +36,6 @@ internal class GeometryConverter : JsonConverter<IGeometryObject>
                     WritePosition(writer, position);
                 writer.WriteEndArray();
                 break;
-            default:
-                throw new JsonException($"geometry {value.GetType().Name} is not supported");
         }
         writer.WriteEndObject();
     }

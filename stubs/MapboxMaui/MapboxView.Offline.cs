@@ -6,7 +6,7 @@ namespace MapboxMaui;
 
 /// <summary>
 /// Nothing is fetched. A style pack is one resource (the style); a tile region is the 512-pixel tiles
-/// covering its geometry's bounding box at each whole zoom from MinZoom to MaxZoom, reported zoom by zoom.
+/// covering its line geometry's bounding box at each whole zoom from MinZoom to MaxZoom, reported zoom by zoom.
 /// </summary>
 public partial class MapboxView : IOfflineManager
 {
@@ -21,31 +21,18 @@ public partial class MapboxView : IOfflineManager
     public void DownloadStyle(string styleUri, StylePackLoadOptions options,
         Action<StylePackLoadProgress> progressHandler, Action<StylePack, Exception> completionHandler)
     {
-        if (!IsMapboxStackConnected)
-        {
-            completionHandler?.Invoke(null, new InvalidOperationException("The Mapbox stack is not connected."));
-            return;
-        }
-        progressHandler?.Invoke(new StylePackLoadProgress(0, 1));
-        progressHandler?.Invoke(new StylePackLoadProgress(1, 1));
-        var pack = stylePacks[styleUri] = new StylePack(styleUri, options, 1);
-        completionHandler?.Invoke(pack, null);
+        progressHandler(new StylePackLoadProgress(0, 1));
+        progressHandler(new StylePackLoadProgress(1, 1));
+        completionHandler(stylePacks[styleUri] = new StylePack(), null);
     }
 
     public void DownloadTile(string tileId, TileRegionLoadOptions options,
         Action<TileRegionLoadProgress> progressHandler, Action<TileRegion, Exception> completionHandler)
     {
-        var positions = Positions(options?.Geometry).ToList();
-        if (!IsMapboxStackConnected || positions.Count == 0)
-        {
-            completionHandler?.Invoke(null, IsMapboxStackConnected
-                ? new ArgumentException("A tile region needs a geometry.", nameof(options))
-                : new InvalidOperationException("The Mapbox stack is not connected."));
-            return;
-        }
+        var positions = ((LineString)options.Geometry).Coordinates;
         var north = new Position(positions.Max(p => p.Latitude), positions.Min(p => p.Longitude));
         var south = new Position(positions.Min(p => p.Latitude), positions.Max(p => p.Longitude));
-        var zooms = Enumerable.Range((int)options.MinZoom, Math.Max(0, (int)options.MaxZoom - (int)options.MinZoom + 1)).ToList();
+        var zooms = Enumerable.Range((int)options.MinZoom, (int)options.MaxZoom - (int)options.MinZoom + 1).ToList();
         long TilesAt(int z)
         {
             var nw = World(north, z);
@@ -54,20 +41,12 @@ public partial class MapboxView : IOfflineManager
         }
         var required = zooms.Sum(TilesAt);
         long completed = 0;
-        progressHandler?.Invoke(new TileRegionLoadProgress(0, required));
+        progressHandler(new TileRegionLoadProgress(0, required));
         foreach (var z in zooms)
         {
             completed += TilesAt(z);
-            progressHandler?.Invoke(new TileRegionLoadProgress(completed, required));
+            progressHandler(new TileRegionLoadProgress(completed, required));
         }
-        var region = tileRegions[tileId] = new TileRegion(tileId, options, completed);
-        completionHandler?.Invoke(region, null);
+        completionHandler(tileRegions[tileId] = new TileRegion(options), null);
     }
-
-    private static IEnumerable<IPosition> Positions(IGeometryObject geometry) => geometry switch
-    {
-        GeoJSON.Text.Geometry.Point point => [point.Coordinates],
-        LineString line => line.Coordinates,
-        _ => []
-    };
 }

@@ -21,16 +21,11 @@ public partial class MapboxView : IMapFeatureQueryable
 
     public IMapFeatureQueryable QueryManager => this;
 
-    /// <summary>Taps the map at a screen point, as a finger would: raises MapTapped.</summary>
-    public void Tap(ScreenPoint screenPoint) =>
-        MapTapped?.Invoke(this, new MapTappedEventArgs(new MapTappedPosition(CoordinateForPixel(screenPoint), screenPoint)));
+    /// <summary>Taps the map where a coordinate is drawn under the current camera, as a finger would: raises MapTapped.</summary>
+    public void Tap(IPosition coordinate) =>
+        MapTapped?.Invoke(this, new MapTappedEventArgs(new MapTappedPosition(coordinate, PixelForCoordinate(coordinate))));
 
-    /// <summary>Taps the map where a coordinate is drawn under the current camera.</summary>
-    public void Tap(IPosition coordinate) => Tap(PixelForCoordinate(coordinate));
-
-    public ScreenPoint PixelForCoordinate(IPosition coordinate) => Project(coordinate, CameraOptions, ViewSize());
-
-    public IPosition CoordinateForPixel(ScreenPoint pixel) => Unproject(pixel, CameraOptions, ViewSize());
+    private ScreenPoint PixelForCoordinate(IPosition coordinate) => Project(coordinate, CameraOptions, ViewSize());
 
     /// <summary>The corners of the view for that camera; null while the view has no size.</summary>
     public CoordinateBounds GetCoordinateBoundsForCamera(CameraOptions cameraOptions)
@@ -48,22 +43,19 @@ public partial class MapboxView : IMapFeatureQueryable
     public Task<IEnumerable<QueriedRenderedFeature>> QueryRenderedFeaturesWith(ScreenPoint point, RenderedQueryOptions options)
     {
         var found = new List<QueriedRenderedFeature>();
-        if (Width > 0 && Height > 0)
+        var zoom = CameraOptions.Zoom ?? 0;
+        foreach (var layer in Layers.Reverse())
         {
-            var zoom = CameraOptions.Zoom ?? 0;
-            foreach (var layer in layers.Reverse())
+            if (options.LayerIds != null && !options.LayerIds.Contains(layer.Id)
+                || layer.Visibility == MapboxMaui.Visibility.None || zoom < layer.MinZoom || zoom >= layer.MaxZoom)
+                continue;
+            var features = Sources.FirstOrDefault(s => s.Id == layer.Source)?.Features ?? [];
+            foreach (var feature in features)
             {
-                if (options?.LayerIds != null && !options.LayerIds.Contains(layer.Id)
-                    || layer.Visibility == MapboxMaui.Visibility.None || zoom < layer.MinZoom || zoom >= layer.MaxZoom)
+                if (layer.Filter != null && layer.Filter.Evaluate(feature.Properties, zoom) is not true)
                     continue;
-                var features = sources.FirstOrDefault(s => s.Id == layer.Source)?.Features ?? [];
-                foreach (var feature in features)
-                {
-                    if (layer.Filter != null && layer.Filter.Evaluate(feature.Properties, zoom) is not true)
-                        continue;
-                    if (ScreenDistance(feature.Geometry, point) <= Reach(layer, feature, zoom))
-                        found.Add(new QueriedRenderedFeature(new QueriedFeature(feature)));
-                }
+                if (ScreenDistance(feature.Geometry, point) <= Reach(layer, feature, zoom))
+                    found.Add(new QueriedRenderedFeature(new QueriedFeature(feature)));
             }
         }
         return Task.FromResult<IEnumerable<QueriedRenderedFeature>>(found);
@@ -110,8 +102,7 @@ public partial class MapboxView : IMapFeatureQueryable
         return new ScreenPoint(a.X + t * dx, a.Y + t * dy).Distance(p);
     }
 
-    private Size ViewSize() => Width > 0 && Height > 0 ? new Size(Width, Height)
-        : throw new InvalidOperationException("The map view has no size yet: arrange it first, e.g. ((IView)map).Arrange(new Rect(0, 0, w, h)).");
+    private Size ViewSize() => new(Width, Height);
 
     private static ScreenPoint World(IPosition c, double zoom)
     {

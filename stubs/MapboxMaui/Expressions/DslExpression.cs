@@ -13,8 +13,8 @@ public class DslExpression
         Arguments = arguments.ToArray();
     }
 
-    public string Operator { get; }
-    public IReadOnlyList<object> Arguments { get; }
+    private string Operator { get; }
+    private IReadOnlyList<object> Arguments { get; }
 
     public static DslExpression Get(string property) => new("get", property);
     public static DslExpression Eq(params object[] arguments) => new("==", arguments);
@@ -91,7 +91,6 @@ public class DslExpression
     private static double Number(object o) => o switch
     {
         null => 0,
-        bool b => b ? 1 : 0,
         string s => double.TryParse(s, NumberStyles.Float, CultureInfo.InvariantCulture, out var d) ? d : 0,
         _ => Convert.ToDouble(o, CultureInfo.InvariantCulture)
     };

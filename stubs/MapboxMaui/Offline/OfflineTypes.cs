@@ -3,10 +3,7 @@ using GeoJSON.Text.Geometry;
 
 namespace MapboxMaui.Offline;
 
-public class StylePackLoadOptions
-{
-    public GlyphsRasterizationMode GlyphsRasterizationMode { get; set; }
-}
+public class StylePackLoadOptions;
 
 public class TileRegionLoadOptions
 {
@@ -15,13 +12,12 @@ public class TileRegionLoadOptions
     public string StyleUri { get; set; }
     public double MinZoom { get; set; }
     public double MaxZoom { get; set; }
-    public NetworkRestriction NetworkRestriction { get; set; }
 }
 
 public record StylePackLoadProgress(long CompletedResourceCount, long RequiredResourceCount);
 
 public record TileRegionLoadProgress(long CompletedResourceCount, long RequiredResourceCount);
 
-public record StylePack(string StyleUri, StylePackLoadOptions Options, long CompletedResourceCount);
+public class StylePack;
 
-public record TileRegion(string Id, TileRegionLoadOptions Options, long CompletedResourceCount);
+public record TileRegion(TileRegionLoadOptions Options);

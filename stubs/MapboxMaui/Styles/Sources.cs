@@ -12,24 +12,16 @@ public class RawGeoJSONObject(string json)
 
 public class GeoJSONSource(string id)
 {
-    private RawGeoJSONObject data;
-
     public string Id { get; } = id;
 
     /// <summary>Setting the data parses it; Features then holds its features with plain property values.</summary>
-    public RawGeoJSONObject Data
-    {
-        get => data;
-        set { data = value; Features = Parse(value?.Json); }
-    }
+    public RawGeoJSONObject Data { set => Features = Parse(value.Json); }
 
     public IReadOnlyList<Feature> Features { get; private set; } = [];
 
     private static List<Feature> Parse(string json)
     {
-        if (string.IsNullOrEmpty(json))
-            return [];
-        var features = JsonSerializer.Deserialize<FeatureCollection>(json)?.Features ?? [];
+        var features = JsonSerializer.Deserialize<FeatureCollection>(json).Features;
         foreach (var feature in features.Where(f => f != null))
             feature.Properties = feature.Properties?.ToDictionary(p => p.Key, p => Plain(p.Value)) ?? new Dictionary<string, object>();
         return features.Where(f => f != null).ToList();

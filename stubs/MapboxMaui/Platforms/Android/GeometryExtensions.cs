@@ -9,5 +9,5 @@ public static class GeometryExtensions
     /// A binding geometry keeps its coordinates in the Java VM, which does not run here.
     /// </summary>
     public static IGeometryObject ToX(this Com.Mapbox.Geojson.IGeometry geometry)
-        => geometry == null ? null : throw new NotSupportedException("Binding geometries are read through the Java VM.");
+        => throw new NotSupportedException("Binding geometries are read through the Java VM.");
 }
