@@ -21,9 +21,12 @@ public partial class MapboxView : IMapFeatureQueryable
 
     public IMapFeatureQueryable QueryManager => this;
 
-    /// <summary>Taps the map where a coordinate is drawn under the current camera, as a finger would: raises MapTapped.</summary>
-    public void Tap(IPosition coordinate) =>
-        MapTapped?.Invoke(this, new MapTappedEventArgs(new MapTappedPosition(coordinate, PixelForCoordinate(coordinate))));
+    /// <summary>Taps the map at a screen point, as a finger would: raises MapTapped.</summary>
+    public void Tap(ScreenPoint screenPoint) =>
+        MapTapped?.Invoke(this, new MapTappedEventArgs(new MapTappedPosition(Unproject(screenPoint, CameraOptions, ViewSize()), screenPoint)));
+
+    /// <summary>Taps the map where a coordinate is drawn under the current camera.</summary>
+    public void Tap(IPosition coordinate) => Tap(PixelForCoordinate(coordinate));
 
     private ScreenPoint PixelForCoordinate(IPosition coordinate) => Project(coordinate, CameraOptions, ViewSize());
 
