@@ -9,14 +9,8 @@ namespace CommunityToolkit.Maui.Views;
 // A ContentView gives the single content, Resources, BindingContext and parenting the XAML roots need.
 public class Popup : ContentView
 {
-    public static readonly BindableProperty ColorProperty =
-        BindableProperty.Create(nameof(Color), typeof(Color), typeof(Popup), Colors.White);
-
-    public Color Color
-    {
-        get => (Color)GetValue(ColorProperty);
-        set => SetValue(ColorProperty, value);
-    }
+    // The popup's background; the app's XAML sets it, nothing here draws it.
+    public Color? Color { get; set; }
 
     internal TaskCompletionSource<object?>? Closing;
     internal List<Popup>? OpenIn;

@@ -16,65 +16,50 @@ namespace TransportMapMaui.Host;
 
 public sealed class AppHostOptions
 {
-    public string? AppDataDirectory { get; set; }
-    public string? CacheDirectory { get; set; }
-    public string PackageDirectory { get; set; } = Path.Combine(AppContext.BaseDirectory, "Resources", "Raw");
-    public HostPreferences Preferences { get; set; } = new();
-    public NetworkAccess NetworkAccess { get; set; } = NetworkAccess.Internet;
-    public AppTheme Theme { get; set; } = AppTheme.Light;
-    public string AppName { get; set; } = "TransportMapMaui";
-    public string PackageName { get; set; } = "com.transportmapmaui";
-    public Version Version { get; set; } = new(1, 0);
-    public DisplayInfo Display { get; set; } = new(1080, 2340, 2.75, DisplayOrientation.Portrait, DisplayRotation.Rotation0, 60);
     // Runs on the UI thread once the platform services are installed, before the app is created (e.g. to pre-set settings).
     public Action<AppHost>? BeforeStart { get; set; }
 }
 
 public sealed class AppHost : IDisposable
 {
-    readonly string? ownTemp;
+    // A phone's display, 1080 x 2340 pixels at density 2.75.
+    static readonly DisplayInfo Display = new(1080, 2340, 2.75, DisplayOrientation.Portrait, DisplayRotation.Rotation0, 60);
+
+    readonly string ownTemp = Directory.CreateTempSubdirectory("TransportMapMaui-").FullName;
     IServiceScope? windowScope;
 
-    AppHost(AppHostOptions options)
+    AppHost()
     {
-        Options = options;
-        if (options.AppDataDirectory is null || options.CacheDirectory is null)
-            ownTemp = Directory.CreateTempSubdirectory("TransportMapMaui-").FullName;
-        var appData = options.AppDataDirectory ?? Path.Combine(ownTemp!, "files");
-        var cache = options.CacheDirectory ?? Path.Combine(ownTemp!, "cache");
+        var appData = Path.Combine(ownTemp, "files");
+        var cache = Path.Combine(ownTemp, "cache");
         Directory.CreateDirectory(appData);
         Directory.CreateDirectory(cache);
-        FileSystem = new HostFileSystem(appData, cache, options.PackageDirectory);
-        Connectivity = new HostConnectivity(options.NetworkAccess);
-        AppInfo = new HostAppInfo(options.AppName, options.PackageName, options.Version) { RequestedTheme = options.Theme };
         DispatcherProvider.SetCurrent(Ui);
-        Essentials.Install(Ui, Preferences, FileSystem, Connectivity, AppInfo, new HostDeviceDisplay(options.Display), new HostDeviceInfo());
+        Essentials.Install(Ui, new HostPreferences(), new HostFileSystem(appData, cache, Path.Combine(AppContext.BaseDirectory, "Resources", "Raw")),
+            Connectivity, AppInfo, new HostDeviceDisplay(Display), new HostDeviceInfo());
     }
 
-    public AppHostOptions Options { get; }
-    public UiThread Ui { get; } = new();
-    public HostPreferences Preferences => Options.Preferences;
-    public HostFileSystem FileSystem { get; }
-    public HostConnectivity Connectivity { get; }
-    public HostAppInfo AppInfo { get; }
-    public MauiApp MauiApp { get; private set; } = null!;
+    UiThread Ui { get; } = new();
+    HostConnectivity Connectivity { get; } = new();
+    HostAppInfo AppInfo { get; } = new();
+    MauiApp MauiApp { get; set; } = null!;
     public IServiceProvider Services => MauiApp.Services;
-    public Application Application { get; private set; } = null!;
+    Application Application { get; set; } = null!;
     public Window Window { get; private set; } = null!;
     public Page? Page => Window.Page;
     public List<Exception> Errors => Ui.Errors;
 
     // The page's size in device-independent units: the display's pixels over its density.
-    public Size PageSize => new(Options.Display.Width / Options.Display.Density, Options.Display.Height / Options.Display.Density);
+    public Size PageSize => new(Display.Width / Display.Density, Display.Height / Display.Density);
 
-    public static async Task<AppHost> StartAsync(Func<MauiApp> createMauiApp, AppHostOptions? options = null)
+    public static async Task<AppHost> StartAsync(Func<MauiApp> createMauiApp, AppHostOptions options)
     {
-        var host = new AppHost(options ?? new AppHostOptions());
+        var host = new AppHost();
         try
         {
             await host.Ui.RunAsync(() =>
             {
-                host.Options.BeforeStart?.Invoke(host);
+                options.BeforeStart?.Invoke(host);
                 host.Start(createMauiApp());
             });
         }
@@ -106,8 +91,8 @@ public sealed class AppHost : IDisposable
         typeof(Window).GetMethod("SendWindowAppearing", BindingFlags.Instance | BindingFlags.NonPublic)!.Invoke(Window, null);
     }
 
-    // Android lays the views out on every change; here the page and its layouts are laid out when asked (at start, or by a test).
-    public void LayOut()
+    // Android lays the views out on every change; here the page and its layouts are laid out once, at start.
+    void LayOut()
     {
         if (Page is not IView page)
             return;
@@ -140,12 +125,9 @@ public sealed class AppHost : IDisposable
 
     public T RunOnUi<T>(Func<T> func) => Ui.Run(func);
     public void RunOnUi(Action action) => Ui.Run(() => { action(); return true; });
-    public Task<T> RunOnUiAsync<T>(Func<T> func) => Ui.RunAsync(func);
     public Task RunOnUiAsync(Action action) => Ui.RunAsync(action);
-    public Task<T> RunOnUiAsync<T>(Func<Task<T>> func) => Ui.RunAsync(func);
-    public Task RunOnUiAsync(Func<Task> func) => Ui.RunAsync(func);
 
-    public Task WaitIdleAsync(TimeSpan? quiet = null, TimeSpan? timeout = null) => Ui.WaitIdleAsync(quiet, timeout);
+    public Task WaitIdleAsync(TimeSpan? timeout = null) => Ui.WaitIdleAsync(timeout);
 
     // Waits until condition (checked on the UI thread) holds and the UI thread has settled.
     public async Task WaitForAsync(Func<bool> condition, TimeSpan? timeout = null)
@@ -174,8 +156,7 @@ public sealed class AppHost : IDisposable
         finally
         {
             Ui.Stop();
-            if (ownTemp is not null)
-                Directory.Delete(ownTemp, true);
+            Directory.Delete(ownTemp, true);
         }
     }
 

@@ -9,7 +9,7 @@ using Microsoft.Maui.Storage;
 
 namespace TransportMapMaui.Host;
 
-// Android keeps SharedPreferences per app; here they are kept in memory, per host (or handed on to the next one).
+// Android keeps SharedPreferences per app; here they are kept in memory, per host.
 public sealed class HostPreferences : IPreferences
 {
     readonly Dictionary<(string, string), object?> values = [];
@@ -56,7 +56,6 @@ public sealed class HostFileSystem(string appData, string cache, string packageF
 {
     public string AppDataDirectory => appData;
     public string CacheDirectory => cache;
-    public string PackageDirectory => packageFiles;
 
     public Task<Stream> OpenAppPackageFileAsync(string filename)
         => Task.FromResult<Stream>(File.OpenRead(Path.Combine(packageFiles, filename)));
@@ -67,9 +66,7 @@ public sealed class HostFileSystem(string appData, string cache, string packageF
 
 public sealed class HostConnectivity : IConnectivity
 {
-    NetworkAccess access;
-
-    public HostConnectivity(NetworkAccess access) => this.access = access;
+    NetworkAccess access = NetworkAccess.Internet;
 
     public event EventHandler<ConnectivityChangedEventArgs>? ConnectivityChanged;
 
@@ -81,22 +78,20 @@ public sealed class HostConnectivity : IConnectivity
         get => access;
         set
         {
-            if (access == value)
-                return;
             access = value;
             ConnectivityChanged?.Invoke(this, new ConnectivityChangedEventArgs(value, ConnectionProfiles));
         }
     }
 }
 
-public sealed class HostAppInfo(string name, string packageName, Version version) : IAppInfo
+public sealed class HostAppInfo : IAppInfo
 {
-    public string PackageName => packageName;
-    public string Name => name;
-    public string VersionString => version.ToString();
-    public Version Version => version;
-    public string BuildString => version.Build < 0 ? "1" : version.Build.ToString();
-    public AppTheme RequestedTheme { get; set; }
+    public string PackageName => "com.transportmapmaui";
+    public string Name => "TransportMapMaui";
+    public string VersionString => Version.ToString();
+    public Version Version => new(1, 0);
+    public string BuildString => "1";
+    public AppTheme RequestedTheme { get; set; } = AppTheme.Light;
     public AppPackagingModel PackagingModel => AppPackagingModel.Packaged;
     public LayoutDirection RequestedLayoutDirection => LayoutDirection.LeftToRight;
 
@@ -127,13 +122,9 @@ public class FontNamedSizes : Microsoft.Maui.Controls.Internals.IFontNamedSizeSe
 {
     public double GetNamedSize(NamedSize size, Type targetElementType, bool useOldSizes) => size switch
     {
-        NamedSize.Micro => 10,
         NamedSize.Small => 14,
         NamedSize.Medium => 17,
-        NamedSize.Large => 22,
         NamedSize.Title => 24,
-        NamedSize.Subtitle => 16,
-        NamedSize.Caption => 12,
         _ => 14
     };
 }

@@ -44,8 +44,6 @@ public sealed class UiThread : IDispatcher, IDispatcherProvider
 
     public Task RunAsync(Action action) => RunAsync(() => { action(); return true; });
 
-    public Task RunAsync(Func<Task> func) => RunAsync(async () => { await func(); return true; });
-
     // Runs func on the UI thread (its awaits continue there) and hands back its result or exception.
     public Task<T> RunAsync<T>(Func<Task<T>> func)
     {
@@ -62,10 +60,10 @@ public sealed class UiThread : IDispatcher, IDispatcherProvider
 
     public T Run<T>(Func<T> func) => IsDispatchRequired ? RunAsync(func).GetAwaiter().GetResult() : func();
 
-    // Returns once nothing has been queued, running or due within `quiet` for `quiet` on end.
-    public async Task WaitIdleAsync(TimeSpan? quiet = null, TimeSpan? timeout = null)
+    // Returns once nothing has been queued, running or due within 200 ms for 200 ms on end.
+    public async Task WaitIdleAsync(TimeSpan? timeout = null)
     {
-        var quietMs = (long)(quiet ?? TimeSpan.FromMilliseconds(200)).TotalMilliseconds;
+        const long quietMs = 200;
         var end = Environment.TickCount64 + (long)(timeout ?? TimeSpan.FromSeconds(30)).TotalMilliseconds;
         long idleSince = -1;
         while (true)
@@ -140,10 +138,6 @@ public sealed class UiThread : IDispatcher, IDispatcherProvider
     sealed class UiContext(UiThread ui) : SynchronizationContext
     {
         public override void Post(SendOrPostCallback d, object? state) => ui.Dispatch(() => d(state));
-
-        public override void Send(SendOrPostCallback d, object? state) => ui.Run(() => { d(state); return true; });
-
-        public override SynchronizationContext CreateCopy() => this;
     }
 
     sealed class UiTimer(UiThread ui) : IDispatcherTimer

@@ -6,25 +6,14 @@ using System.Text;
 
 namespace Server;
 
-public sealed class DataServer : IDisposable
+/// <param name="databaseFile">The file served at api/34/db.</param>
+/// <param name="version">The version served at api/34/db/version.</param>
+/// <param name="debugDatabaseFile">The file served at api/34/db/debug; the database file when not given.</param>
+public sealed class DataServer(string databaseFile, int version, string? debugDatabaseFile = null) : IDisposable
 {
     public const int AppId = 34;
 
     private HttpListener? listener;
-
-    /// <param name="databaseFile">The file served at api/34/db.</param>
-    /// <param name="version">The version served at api/34/db/version.</param>
-    /// <param name="debugDatabaseFile">The file served at api/34/db/debug; the database file when not given.</param>
-    public DataServer(string databaseFile, int version, string? debugDatabaseFile = null)
-    {
-        DatabaseFile = databaseFile;
-        Version = version;
-        DebugDatabaseFile = debugDatabaseFile ?? databaseFile;
-    }
-
-    public string DatabaseFile { get; set; }
-    public string DebugDatabaseFile { get; set; }
-    public int Version { get; set; }
 
     /// <summary>Feedback texts received (POST api/34/feedback), in order.</summary>
     public List<string> Feedback { get; } = [];
@@ -86,11 +75,11 @@ public sealed class DataServer : IDisposable
         try
         {
             if (route == $"GET {api}/db/version")
-                await Send(response, Encoding.UTF8.GetBytes(Version.ToString()), "text/plain");
+                await Send(response, Encoding.UTF8.GetBytes(version.ToString()), "text/plain");
             else if (route == $"GET {api}/db")
-                await Send(response, await File.ReadAllBytesAsync(DatabaseFile), "application/octet-stream");
+                await Send(response, await File.ReadAllBytesAsync(databaseFile), "application/octet-stream");
             else if (route == $"GET {api}/db/debug")
-                await Send(response, await File.ReadAllBytesAsync(DebugDatabaseFile), "application/octet-stream");
+                await Send(response, await File.ReadAllBytesAsync(debugDatabaseFile ?? databaseFile), "application/octet-stream");
             else if (route == $"POST {api}/feedback")
             {
                 using var reader = new StreamReader(request.InputStream, request.ContentEncoding);
@@ -101,11 +90,6 @@ public sealed class DataServer : IDisposable
             }
             else
                 response.StatusCode = 404;
-        }
-        catch (IOException e)
-        {
-            Console.WriteLine($"DataServer: {e.Message}");
-            response.StatusCode = 500;
         }
         finally
         {
