@@ -84,7 +84,7 @@ public class MapViewModel : ViewModelBase, IMapViewModel
         ShowSettingsPopupMenuCommand = new AsyncRelayCommand(ShowSettingsPopupMenuAsync);
         SelectStationCommand = new AsyncRelayCommand<long?>(SelectStationAsync);
         SelectLineCommand = new AsyncRelayCommand<int?>(SelectLineAsync);
-        RemoveWayCommand = new AsyncRelayCommand<ITransportWay>(RemoveWayAsync);
+        RemoveWayCommand = new RelayCommand<ITransportWay>(RemoveWay);
         CurrentWayChangedCommand = new RelayCommand<ITransportWay>(way => { _currentWay = way; UpdateAcross(true); });
         LineBadgeSelectedCommand = new RelayCommand<ITransportLine>(line => SelectedSearch = new SelectedObject(line) { Focus = true });
         SaveCurrentOrShowSavedRoutesCommand = new AsyncRelayCommand(SaveCurrentOrShowSavedRoutesAsync);
@@ -188,11 +188,11 @@ public class MapViewModel : ViewModelBase, IMapViewModel
     private Feature? _borderLine;
     public Feature? BorderLine { get => _borderLine; set => SetProperty(ref _borderLine, value); }
 
-    private IEnumerable<Feature>? _lines2;
-    public IEnumerable<Feature>? Lines { get => _lines2; set => SetProperty(ref _lines2, value); }
+    private IEnumerable<Feature>? _lineFeatures;
+    public IEnumerable<Feature>? Lines { get => _lineFeatures; set => SetProperty(ref _lineFeatures, value); }
 
-    private IEnumerable<Feature>? _stationsFeatures;
-    public IEnumerable<Feature>? Stations { get => _stationsFeatures; set => SetProperty(ref _stationsFeatures, value); }
+    private IEnumerable<Feature>? _stationFeatures;
+    public IEnumerable<Feature>? Stations { get => _stationFeatures; set => SetProperty(ref _stationFeatures, value); }
 
     private IReadOnlyDictionary<string, SKBitmap>? _stationsPlates;
     public IReadOnlyDictionary<string, SKBitmap>? StationsPlates { get => _stationsPlates; set => SetProperty(ref _stationsPlates, value); }
@@ -492,14 +492,13 @@ public class MapViewModel : ViewModelBase, IMapViewModel
     private static bool SharesLine(ITransportStation a, ITransportStation b)
         => a.GetLinesAcrossIDs(b.LinesAcrossIDs).Any();
 
-    private Task RemoveWayAsync(ITransportWay? way)
+    private void RemoveWay(ITransportWay? way)
     {
         if (way != null && TransportWays.Remove(way))
         {
             _currentWay = TransportWays.LastOrDefault();
             UpdateAcross(true);
         }
-        return Task.CompletedTask;
     }
 
     /// <summary>
@@ -508,11 +507,9 @@ public class MapViewModel : ViewModelBase, IMapViewModel
     /// </summary>
     private void UpdateAcross(bool focus)
     {
-        StationsAcross.ReplaceRange(TransportWays.SelectMany(way => new[] { (way.StationA, way.LetterA), (way.StationB, way.LetterB) })
+        StationsAcross.ReplaceRange(TransportWays.SelectMany(way => new[] { (way.StationA, way.LetterA), (way.StationB, way.LetterB) }
             .Where(x => x.Item1 != null && x.Item2 != null)
-            .Select(x => FeatureProvider.GetStationABFeatureAsync(x.Item1, x.Item2!.Value,
-                x.Item1.GetLinesAcrossIDs(_currentWay?.StationA?.LinesAcrossIDs).FirstOrDefault(x.Item1.LinesAcrossIDs?.FirstOrDefault() ?? 0),
-                _colors, DistinctColors, _lastStations)));
+            .Select(x => FeatureProvider.GetStationABFeatureAsync(x.Item1, x.Item2!.Value, way.TopLineID, _colors, DistinctColors, _lastStations))));
         LinesAcross = _currentWay == null
             ? []
             : FeatureProvider.GetLineFeaturesAcrossAsync([_currentWay], _lines, _pairs, _labels, _colors, DistinctColors);
