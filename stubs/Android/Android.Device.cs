@@ -19,7 +19,7 @@ namespace Android.Content
         // Without a device nothing is launched: each intent is kept, in order, so it can be read back.
         public IList<Intent> StartedIntents { get; } = new List<Intent>();
 
-        public virtual void StartActivity(Intent? intent) => StartedIntents.Add(intent ?? throw new ArgumentNullException(nameof(intent)));
+        public virtual void StartActivity(Intent? intent) => StartedIntents.Add(intent);
     }
 
     [Flags]
@@ -66,7 +66,7 @@ namespace Android.Content
 
         Intent Put(string? name, object? value)
         {
-            (Extras ??= new Android.OS.Bundle()).Values[name ?? ""] = value;
+            (Extras ??= new Android.OS.Bundle()).Values[name] = value;
             return this;
         }
     }
@@ -86,7 +86,7 @@ namespace Android.Net
 {
     public abstract class Uri : Java.Lang.Object
     {
-        public static Uri? Parse(string? uriString) => new StringUri(uriString ?? throw new ArgumentNullException(nameof(uriString)));
+        public static Uri? Parse(string? uriString) => new StringUri(uriString);
 
         sealed class StringUri(string text) : Uri
         {
@@ -101,9 +101,8 @@ namespace Android.OS
     {
         internal Dictionary<string, object?> Values { get; } = new();
 
-        public ICollection<string> KeySet() => Values.Keys;
-        public string? GetString(string? key) => Values.GetValueOrDefault(key ?? "") as string;
-        public Java.Lang.Object? GetParcelable(string? key) => Values.GetValueOrDefault(key ?? "") as Java.Lang.Object;
+        public string? GetString(string? key) => Values.GetValueOrDefault(key) as string;
+        public Java.Lang.Object? GetParcelable(string? key) => Values.GetValueOrDefault(key) as Java.Lang.Object;
     }
 }
 
@@ -111,8 +110,6 @@ namespace Android.Locations
 {
     public enum Availability
     {
-        OutOfService = 0,
-        TemporarilyUnavailable = 1,
         Available = 2,
     }
 
@@ -131,9 +128,6 @@ namespace Android.Locations
     public interface ILocationListener : Android.Runtime.IJavaObject, Java.Interop.IJavaPeerable
     {
         void OnLocationChanged(Location location);
-        void OnProviderDisabled(string provider);
-        void OnProviderEnabled(string provider);
-        void OnStatusChanged(string? provider, Availability status, Android.OS.Bundle? extras);
     }
 
     // The device's location service: location and the GPS provider are on; fixes come from SetTestProviderLocation

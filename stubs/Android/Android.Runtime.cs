@@ -14,30 +14,20 @@ namespace Android.Runtime
     {
         DoNotTransfer = 0,
         TransferLocalRef = 1,
-        TransferGlobalRef = 2,
     }
 
     [AttributeUsage(AttributeTargets.Class | AttributeTargets.Interface | AttributeTargets.Constructor | AttributeTargets.Method | AttributeTargets.Property | AttributeTargets.Field)]
     public sealed class RegisterAttribute : Attribute
     {
-        public RegisterAttribute(string name) => Name = name;
-        public RegisterAttribute(string name, string signature, string connector) : this(name)
-        {
-            Signature = signature;
-            Connector = connector;
-        }
-
-        public string Name { get; }
-        public string? Signature { get; }
-        public string? Connector { get; }
+        public RegisterAttribute(string name) { }
+        public RegisterAttribute(string name, string signature, string connector) { }
         public bool DoNotGenerateAcw { get; set; }
     }
 
     [AttributeUsage(AttributeTargets.Class)]
     public sealed class AnnotationAttribute : Attribute
     {
-        public AnnotationAttribute(string javaName) => JavaName = javaName;
-        public string JavaName { get; }
+        public AnnotationAttribute(string javaName) { }
     }
 
     public class XAPeerMembers : JniPeerMembers
@@ -48,12 +38,11 @@ namespace Android.Runtime
 
     public struct JValue
     {
-        long value;
-        public JValue(bool value) => this.value = value ? 1 : 0;
-        public JValue(int value) => this.value = value;
-        public JValue(double value) => this.value = BitConverter.DoubleToInt64Bits(value);
-        public JValue(IntPtr value) => this.value = value;
-        public JValue(IJavaObject? value) => this.value = value?.Handle ?? IntPtr.Zero;
+        public JValue(bool value) { }
+        public JValue(int value) { }
+        public JValue(double value) { }
+        public JValue(IntPtr value) { }
+        public JValue(IJavaObject? value) { }
     }
 
     public static class JNINativeWrapper

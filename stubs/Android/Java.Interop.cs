@@ -17,25 +17,19 @@ namespace Java.Interop
 
     public struct JniArgumentValue
     {
-        long value;
-        public JniArgumentValue(bool value) => this.value = value ? 1 : 0;
-        public JniArgumentValue(sbyte value) => this.value = value;
-        public JniArgumentValue(int value) => this.value = value;
-        public JniArgumentValue(long value) => this.value = value;
-        public JniArgumentValue(float value) => this.value = BitConverter.SingleToInt32Bits(value);
-        public JniArgumentValue(double value) => this.value = BitConverter.DoubleToInt64Bits(value);
-        public JniArgumentValue(IntPtr value) => this.value = value;
+        public JniArgumentValue(bool value) { }
+        public JniArgumentValue(sbyte value) { }
+        public JniArgumentValue(int value) { }
+        public JniArgumentValue(long value) { }
+        public JniArgumentValue(float value) { }
+        public JniArgumentValue(double value) { }
+        public JniArgumentValue(IntPtr value) { }
     }
 
     public class JniPeerMembers
     {
-        public JniPeerMembers(string jniPeerTypeName, Type managedPeerType)
-        {
-            JniPeerTypeName = jniPeerTypeName;
-            ManagedPeerType = managedPeerType;
-        }
+        public JniPeerMembers(string jniPeerTypeName, Type managedPeerType) => ManagedPeerType = managedPeerType;
 
-        public string JniPeerTypeName { get; }
         public Type ManagedPeerType { get; }
         public JniType JniPeerType => throw Jni.NoVm;
         public JniInstanceMethods InstanceMethods { get; } = new();
@@ -44,7 +38,6 @@ namespace Java.Interop
 
         public sealed unsafe class JniInstanceMethods
         {
-            internal JniInstanceMethods() { }
             public JniObjectReference StartCreateInstance(string constructorSignature, Type declaringType, JniArgumentValue* parameters) => throw Jni.NoVm;
             public void FinishCreateInstance(string constructorSignature, IJavaPeerable self, JniArgumentValue* parameters) => throw Jni.NoVm;
             public bool InvokeAbstractBooleanMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => throw Jni.NoVm;
@@ -66,14 +59,12 @@ namespace Java.Interop
 
         public sealed unsafe class JniStaticMethods
         {
-            internal JniStaticMethods() { }
             public JniObjectReference InvokeObjectMethod(string encodedMember, JniArgumentValue* parameters) => throw Jni.NoVm;
             public void InvokeVoidMethod(string encodedMember, JniArgumentValue* parameters) => throw Jni.NoVm;
         }
 
         public sealed class JniStaticFields
         {
-            internal JniStaticFields() { }
             public JniObjectReference GetObjectValue(string encodedMember) => throw Jni.NoVm;
         }
     }
@@ -81,8 +72,7 @@ namespace Java.Interop
     [AttributeUsage(AttributeTargets.Class | AttributeTargets.Interface | AttributeTargets.Method | AttributeTargets.Constructor)]
     public sealed class JavaTypeParametersAttribute : Attribute
     {
-        public JavaTypeParametersAttribute(string[] typeParameters) => TypeParameters = typeParameters;
-        public string[] TypeParameters { get; }
+        public JavaTypeParametersAttribute(string[] typeParameters) { }
     }
 
     public static class TypeManager
