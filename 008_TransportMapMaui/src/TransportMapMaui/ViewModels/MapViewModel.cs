@@ -307,13 +307,9 @@ public class MapViewModel : ViewModelBase, IMapViewModel
             .Where(_stations.ContainsKey)
             .ToDictionary(id => id, id => _stations[id]);
 
-    /// <summary>
-    /// MapProperties.map_bounds holds the zooms, then north, west, south and east times 100.
-    /// </summary>
     private static Feature GetBorderLine()
     {
-        var bounds = MapProperties.map_bounds.Split(';').Select(x => double.Parse(x) / 100d).ToArray();
-        var (north, west, south, east) = (bounds[2], bounds[3], bounds[4], bounds[5]);
+        var (_, _, north, west, south, east) = MapProperties.MapBounds;
         return FeatureProvider.GetBorderLineFeature([west, east, east, west, west], [north, north, south, south, north]);
     }
 
@@ -847,8 +843,8 @@ public class MapViewModel : ViewModelBase, IMapViewModel
         if (CurrentLocation is not { } location)
             return;
 
-        var bounds = MapProperties.map_bounds.Split(';').Select(x => double.Parse(x) / 100d).ToArray();
-        if (location.Latitude > bounds[2] || location.Longitude < bounds[3] || location.Latitude < bounds[4] || location.Longitude > bounds[5])
+        var bounds = MapProperties.MapBounds;
+        if (location.Latitude > bounds.North || location.Longitude < bounds.West || location.Latitude < bounds.South || location.Longitude > bounds.East)
         {
             ShowMessage(Strings.dlg_location_move_outside_visible_region);
             return;

@@ -6,8 +6,8 @@ using TransportMapMaui.Services.Settings;
 namespace TransportMapMaui.Services.MapDownload;
 
 /// <summary>
-/// Downloads the theme's map style and the tiles of the city's bounds (MapProperties.map_bounds:
-/// zooms, then north, west, south and east times 100) through the map's offline manager. The
+/// Downloads the theme's map style and the tiles of the city's bounds and zooms
+/// (MapProperties.MapBounds) through the map's offline manager. The
 /// style pack counts for the first tenth of the progress, the tiles for the rest.
 /// </summary>
 public class OfflineMapDownloadService : IOfflineMapDownloadService
@@ -28,15 +28,14 @@ public class OfflineMapDownloadService : IOfflineMapDownloadService
             return done.Task;
         }
 
-        var bounds = MapProperties.map_bounds.Split(';').Select(double.Parse).ToArray();
-        var (north, west, south, east) = (bounds[2] / 100, bounds[3] / 100, bounds[4] / 100, bounds[5] / 100);
+        var bounds = MapProperties.MapBounds;
         var styleUri = (theme == AppTheme.Dark ? MapboxStyle.DARK : MapboxStyle.MAPBOX_STREETS).ToString();
         var region = new TileRegionLoadOptions
         {
-            Geometry = new LineString(new[] { new Position(north, west), new Position(south, east) }),
+            Geometry = new LineString(new[] { new Position(bounds.North, bounds.West), new Position(bounds.South, bounds.East) }),
             StyleUri = styleUri,
-            MinZoom = bounds[0],
-            MaxZoom = bounds[1]
+            MinZoom = bounds.MinZoom,
+            MaxZoom = bounds.MaxZoom
         };
 
         offlineManager.DownloadStyle(styleUri, new StylePackLoadOptions(),

@@ -30,6 +30,18 @@ namespace TransportMapMaui.Services.Settings
         /// </summary>
         public const string map_bounds = "10;16;5365;990;5345;1013";
 
+        /// <summary>
+        /// map_bounds read: the zooms, then north, west, south and east in degrees (stored times 100).
+        /// </summary>
+        public static (double MinZoom, double MaxZoom, double North, double West, double South, double East) MapBounds
+        {
+            get
+            {
+                var v = map_bounds.Split(';').Select(double.Parse).ToArray();
+                return (v[0], v[1], v[2] / 100, v[3] / 100, v[4] / 100, v[5] / 100);
+            }
+        }
+
         // HH
         public const string product_id = "net.selsalin.transportmap.hamburg.adsfree";
 
