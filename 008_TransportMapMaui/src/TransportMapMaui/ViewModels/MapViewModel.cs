@@ -266,7 +266,6 @@ public class MapViewModel : ViewModelBase, IMapViewModel
             _lines = await _dataBaseService.GetLinesAsync(forceUpdate);
             _pairs = await _dataBaseService.GetPairsAsync(forceUpdate);
             _stations = await _dataBaseService.GetStationsAsync(forceUpdate);
-            await _dataBaseService.GetTypesAsync(forceUpdate);
             _lastStations = GetLastStations();
             _labels = _drawerService.GetPairsLabels(_lines, _pairs);
             ProgressPercentage = 0.2;
@@ -587,14 +586,8 @@ public class MapViewModel : ViewModelBase, IMapViewModel
             return;
         }
 
-        var schedules = await _dataBaseService.GetLineSchedulesAsync(_selectedLineId.Value);
-        foreach (var schedule in schedules)
-        {
-            schedule.FirstStation ??= await _dataBaseService.GetStationByIdAsync(schedule.FirstStationID);
-            schedule.LastStation ??= await _dataBaseService.GetStationByIdAsync(schedule.LastStationID);
-        }
-
-        await _navigationService.NavigateToSchedulePopupAsync(schedules);
+        // The database service fills in each schedule's end stations.
+        await _navigationService.NavigateToSchedulePopupAsync(await _dataBaseService.GetLineSchedulesAsync(_selectedLineId.Value));
     }
     #endregion
 
