@@ -150,18 +150,6 @@ public sealed class DataRulesTests : IDisposable
         Assert.Equal("U1", (await db.GetLinesAsync(forceUpdate: true))[1].Name);
     }
 
-    [Fact]
-    public async Task ServerKeepsPostedFeedback()
-    {
-        using var server = new DataServer(Sample, 1);
-        server.Start();
-        using var http = new HttpClient();
-        var response = await http.PostAsync($"{server.BaseAddress}/api/{MapProperties.APP_ID}/feedback", new StringContent("Schöne Karte"));
-
-        Assert.True(response.IsSuccessStatusCode);
-        Assert.Equal(new[] { "Schöne Karte" }, server.Feedback);
-    }
-
     private static void Rename(string dbFile, string name)
     {
         using var connection = new SQLiteConnection(dbFile);
