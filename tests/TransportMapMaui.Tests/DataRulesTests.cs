@@ -3,7 +3,6 @@ using SQLite;
 using TransportMapMaui.Models;
 using TransportMapMaui.Services;
 using TransportMapMaui.Services.DataBase;
-using TransportMapMaui.Services.Settings;
 
 namespace TransportMapMaui.Tests;
 
