@@ -111,9 +111,8 @@ namespace TransportMapMaui.Models
                 return [];
             }
 
-            // The way argument is used only in the null check; the lines come from this way's own
-            // stations.
-            var wayIds = GetLinesAcrossIDsWithStation(StationB);
+            // The lines come from the given way's own stations.
+            var wayIds = way.GetLinesAcrossIDsWithStation(way.StationB);
             return station.GetLinesAcrossIDs(wayIds).ToArray();
         }
     }
