@@ -485,12 +485,11 @@ public class DrawerService : IDrawerService
 public class LabelParameters
 {
 	/// <summary>
-	/// Plate key built from the hex line IDs in insertion order, with no separator. For example,
-	/// lines 10 and 255 give "AFF". Pairs whose line sets produce the same string share one bitmap
-	/// and one minimum zoom.
+	/// Plate key built from the hex line IDs in insertion order, joined by "_". For example, lines
+	/// 10 and 255 give "A_FF". Pairs whose line sets produce the same string share one bitmap and
+	/// one minimum zoom.
 	/// </summary>
-	public string LineIDs => Lines.Aggregate(string.Empty,
-	                                            (current, line) => $"{current}{line.Key:X}");
+	public string LineIDs => string.Join("_", Lines.Keys.Select(id => $"{id:X}"));
 	public readonly Dictionary<int, ITransportLine> Lines = new Dictionary<int, ITransportLine>();
 	public readonly List<ITransportPairWithLine> Pairs = new List<ITransportPairWithLine>();
 
