@@ -75,6 +75,9 @@ public class LocationService : Java.Lang.Object, ILocationListener, ILocationSer
                 // check permissions in here since on iOS they cannot be checked in the background
                 var status = await Permissions.RequestAsync<Permissions.LocationWhenInUse>();
 
+                if (LastStatus == LocationStatus.Stopped)
+                    return;
+
                 if (status != PermissionStatus.Granted)
                 {
                     OnStatusChanged(LocationStatus.PermissionsNotGranted);
