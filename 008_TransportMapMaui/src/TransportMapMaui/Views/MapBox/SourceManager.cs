@@ -153,9 +153,9 @@ public class SourceManager
     /// </summary>
     protected void UpdateDataSource(IEnumerable<Feature> features, string sourceId)
     {
-        // A null sequence becomes an empty FeatureCollection, which clears the source instead of
-        // leaving stale features on the map.
-        var featuresList = features?.ToList() ?? [];
+        // A null sequence or a null feature, as when a selection is cleared, leaves an empty
+        // FeatureCollection, which clears the source instead of leaving stale features on the map.
+        var featuresList = features?.Where(f => f != null).ToList() ?? [];
         var json = JsonSerializer.Serialize(new FeatureCollection(featuresList));
 
         var dataSource = new GeoJSONSource(sourceId)
