@@ -71,7 +71,7 @@ public class TransportWayFrame : MaterialFrame
   private void RefreshView(object? sender, EventArgs args)
   {
     // While the way has no crossing lines, nothing is rebuilt and the previous children stay.
-    if (Way.TransportLinesAcross?.Any() != true)
+    if (Way?.TransportLinesAcross?.Any() != true)
       return;
 
     // TopLineColor holds hex digits without '#', for example "FF0000".
