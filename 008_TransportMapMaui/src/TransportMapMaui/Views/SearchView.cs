@@ -485,13 +485,17 @@ public class SearchView : MaterialFrame
 			LinesLayout.Children.Clear();
 			StationsLayout.Children.Clear();
 
-			// If both lists are null or empty, the layouts stay cleared and the method returns
-			// without calling RefreshView. The more-labels keep their previous text.
-			if (LineResults?.Any() != true && StationResults?.Any() != true) return;
+			// If both lists are null or empty, the layouts stay cleared and the view is refreshed
+			// before the method returns. The more-labels keep their previous text.
+			if (LineResults?.Any() != true && StationResults?.Any() != true)
+			{
+				RefreshView();
+				return;
+			}
 			
 			// Only as many results as there are pooled badges are shown. Extra results are counted
 			// in the more-label.
-			for (var x = 0; x < LineResults.Count && x < lineBadges.Count; x++)
+			for (var x = 0; x < (LineResults?.Count ?? 0) && x < lineBadges.Count; x++)
 			{
 				lineBadges[x].SetLine(LineResults[x]);
 				// The pooled badge instances are reused on every rebuild. The layouts were cleared
@@ -499,18 +503,18 @@ public class SearchView : MaterialFrame
 				LinesLayout.Children.Add((View) lineBadges[x]);
 			}
 
-			for (var x = 0; x < StationResults.Count && x < stationBadges.Count; x++)
+			for (var x = 0; x < (StationResults?.Count ?? 0) && x < stationBadges.Count; x++)
 			{
 				stationBadges[x].SetStation(StationResults[x]);
 				StationsLayout.Children.Add((View) stationBadges[x]);
 			}
 			
-			LinesMoreLabel.IsVisible = LineResults.Count > lineBadges.Count;
+			LinesMoreLabel.IsVisible = LineResults?.Count > lineBadges.Count;
 			// This shows how many results are not displayed. For example, 25 lines with 20 badges
 			// gives "+5". With 20 or fewer lines the label is hidden and empty.
 			LinesMoreLabel.Text = LinesMoreLabel.IsVisible ? $"+{LineResults.Count-lineBadges.Count}" : "";
 			
-			StationsMoreLabel.IsVisible = StationResults.Count > stationBadges.Count;
+			StationsMoreLabel.IsVisible = StationResults?.Count > stationBadges.Count;
 			// This is the same rule for stations with a pool of 10. For example, 13 stations gives
 			// "+3".
 			StationsMoreLabel.Text = StationsMoreLabel.IsVisible ? $"+{StationResults.Count-stationBadges.Count}" : "";
@@ -520,12 +524,12 @@ public class SearchView : MaterialFrame
 	}
 	
 	/// <summary>
-	/// This handles both Focused and Unfocused. The keyboard is hidden before the view is refreshed
-	/// for the new focus state.
+	/// This handles both Focused and Unfocused. On focus loss the keyboard is hidden before the view
+	/// is refreshed for the new focus state.
 	/// </summary>
 	private async void SearchBarFocused(object? sender, FocusEventArgs e)
 	{
-		await SearchBar.HideKeyboardAsync(CancellationToken.None);
+		if (!e.IsFocused) await SearchBar.HideKeyboardAsync(CancellationToken.None);
 		RefreshView();
 	}
 	
