@@ -878,6 +878,7 @@ public class TransportWaysView : ContentView
                 // handlers never pile up.
                 UnsubscribeLineBageClickEventsAndClearLinesLayout();
                 AddWayToHeader(way);
+                if (CurrentWay != null) CurrentWay.PropertyChanged -= RefreshWayOnWayPropertyChanged;
                 CurrentWay = way;
                 UpdateViewOnCurrentWayChanged();
                 break;
@@ -889,6 +890,7 @@ public class TransportWaysView : ContentView
                 // RefreshWayOnWayPropertyChanged throws for any sender other than CurrentWay.
                 way.PropertyChanged -= RefreshWayOnWayPropertyChanged;
                 UnsubscribeLineBageClickEventsAndClearLinesLayout();
+                if (CurrentWay != null) CurrentWay.PropertyChanged -= RefreshWayOnWayPropertyChanged;
                 // After a removal the last remaining trip becomes current, or none when the
                 // collection is empty.
                 CurrentWay = Ways!.Count > 0 ? Ways.Last() : null;
@@ -920,8 +922,8 @@ public class TransportWaysView : ContentView
     {
         if (CurrentWay == null) return;
         AddLineBagesToLinesLayoutAndSubscribeToBageClickEvents(CurrentWay.TransportLinesAcross);
-        // Each call adds one more subscription; the matching removal happens when the trip leaves
-        // the collection.
+        // Each call adds one more subscription; the matching removal happens when the trip stops
+        // being current or leaves the collection.
         CurrentWay.PropertyChanged += RefreshWayOnWayPropertyChanged;
         StationA.Text = CurrentWay.StationA?.Name.ToString();
         StationB.Text = CurrentWay.StationB?.Name.ToString();
@@ -1078,6 +1080,7 @@ public class TransportWaysView : ContentView
         if (CurrentWay != frame.Way)
         {
             UnsubscribeLineBageClickEventsAndClearLinesLayout();
+            if (CurrentWay != null) CurrentWay.PropertyChanged -= RefreshWayOnWayPropertyChanged;
             CurrentWay = frame.Way;
             UpdateViewOnCurrentWayChanged();
             RefreshView();
