@@ -48,8 +48,14 @@ public class JobTests
         await app.Do(() => app.View<Entry>("SearchView_SearchBar").Text = "konigs");
         app.Ui(() => Assert.Equal(105, Assert.Single(app.ViewModel.StationSearchResults).ID));
 
+        await app.Do(() => ((IView)app.View<Entry>("SearchView_SearchBar")).IsFocused = true);
         await app.Do(() => app.View<Entry>("SearchView_SearchBar").Text = "U2");
         app.Ui(() => Assert.Equal(2, Assert.Single(app.ViewModel.LineSearchResults).ID));
+        Assert.True(app.Ui(() => app.View<FlexLayout>("SearchView_LinesLayout").IsVisible));
+
+        // A text that finds nothing hides the results.
+        await app.Do(() => app.View<Entry>("SearchView_SearchBar").Text = "zzz");
+        Assert.False(app.Ui(() => app.View<FlexLayout>("SearchView_LinesLayout").IsVisible));
     }
 
     [Fact]
@@ -90,6 +96,9 @@ public class JobTests
             Assert.Equal("104", Assert.Single(app.Map.Sources.Single(s => s.Id == "s-station-sel").Features).Properties["STATIONID"]);
             Assert.Equal(15, app.Map.CameraOptions.Zoom);
         });
+
+        await app.Execute(vm => vm.DeselectAllCommand);
+        app.Ui(() => Assert.Empty(app.Map.Sources.Single(s => s.Id == "s-station-sel").Features));
     }
 
     [Fact]

@@ -24,7 +24,7 @@ public class GeoJSONSource(string id)
         var features = JsonSerializer.Deserialize<FeatureCollection>(json).Features;
         foreach (var feature in features.Where(f => f != null))
             feature.Properties = feature.Properties?.ToDictionary(p => p.Key, p => Plain(p.Value)) ?? new Dictionary<string, object>();
-        return features.Where(f => f != null).ToList();
+        return features;
     }
 
     /// <summary>JSON values become string, long, double or bool, as the native map hands them out.</summary>
