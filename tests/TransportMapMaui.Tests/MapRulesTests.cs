@@ -100,6 +100,10 @@ public class MapRulesTests
         Assert.Equal("18", features[1].Properties["ZOOMID"]);
         Assert.Equal(Path(s[3], s[4]), Path(features[2]));
         Assert.Equal("11", features[2].Properties["ZOOMID"]);
+
+        // Lines 0x1 and 0x1A, and lines 0x11 and 0xA, are two plates, not one.
+        var plates = new[] { (0x1, 0x1A), (0x11, 0xA) }.Select(ids => new LabelParameters { Lines = { [ids.Item1] = line, [ids.Item2] = line } }.LineIDs);
+        Assert.Equal(2, plates.Distinct().Count());
     }
 
     [Fact]
