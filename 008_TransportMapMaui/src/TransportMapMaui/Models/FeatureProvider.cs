@@ -12,21 +12,19 @@ namespace TransportMapMaui.Models;
 
 public static class FeatureProvider
 {
-    public static GeoJSON.Text.Feature.Feature GetCurrentLocationFuture(double lat, double lon)
+    public static GeoJSON.Text.Feature.Feature GetCurrentLocationFeature(double lat, double lon)
     {
         return new GeoJSON.Text.Feature.Feature(new Point(new Position(lat, lon)));
     }
 
-    public static GeoJSON.Text.Feature.Feature GetUserTrackFuture(IEnumerable<Location> track)
+    public static GeoJSON.Text.Feature.Feature GetUserTrackFeature(IEnumerable<Location> track)
     {
         IEnumerable<Position> points = track?.Select(l => new Position(l.Latitude, l.Longitude));
-        var result = new GeoJSON.Text.Feature.Feature
+        return new GeoJSON.Text.Feature.Feature
         {
             Geometry = points == null ? null : new LineString(points),
             Properties = new Dictionary<string, object>()
         };
-
-        return result;
     }
 
     public static IEnumerable<GeoJSON.Text.Feature.Feature> GetStationFeaturesAsync(IReadOnlyDictionary<long, ITransportStation> stations, IEnumerable<ITransportStation> lastStations, IReadOnlyDictionary<int, string> colors, IReadOnlyDictionary<string, int> distinctColors, int lineID = -1)
@@ -248,13 +246,11 @@ public static class FeatureProvider
             points.Add(new Position(lats[i], lons[i]));
         }
 
-        var lin = new GeoJSON.Text.Feature.Feature
+        return new GeoJSON.Text.Feature.Feature
         {
             Geometry = new LineString(points),
             Properties = new Dictionary<string, object>()
         };
-
-        return lin;
     }
 
     public static GeoJSON.Text.Feature.Feature GetBorderLineFeature(double[] lons, double[] lats)
@@ -324,8 +320,8 @@ public static class FeatureProvider
         foreach (var x in pairs)
         {
             // A missing key yields a default pair, which is mapped to a null LabelName below.
-            var labelName = labels.FirstOrDefault(l => l.Key == x.ID);
-            x.LabelName = labelName.Equals(default(KeyValuePair<int, LabelParameters>)) ? null : labelName.Value?.LineIDs;
+            var label = labels.FirstOrDefault(l => l.Key == x.ID);
+            x.LabelName = label.Equals(default(KeyValuePair<int, LabelParameters>)) ? null : label.Value?.LineIDs;
 
             var isNeedToShowLabel = x.IsNeedToShowLabel ?? false;
             // A break is a pair sharing neither station with either end of the chain being built;
@@ -333,12 +329,12 @@ public static class FeatureProvider
             var isBreakForFeature = currentLonList.Count > 0 &&
                                     currentStationIDA != x.StationIDA && currentStationIDA != x.StationIDB &&
                                     currentStationIDB != x.StationIDA && currentStationIDB != x.StationIDB;
-            var isCreated = lastLabelName != x.LabelName || lastZoomStyle != x.MinPlateZoom;
+            var isLabelOrZoomChanged = lastLabelName != x.LabelName || lastZoomStyle != x.MinPlateZoom;
 
             // A new feature starts whenever the label visibility flips, the label or minimum zoom
             // changes, or the chain breaks; the pending points are flushed first so each feature
             // carries one label and zoom.
-            if ((lastIsNeedToShowLabel && !isNeedToShowLabel || !lastIsNeedToShowLabel && isNeedToShowLabel) || isCreated || isBreakForFeature)
+            if ((lastIsNeedToShowLabel && !isNeedToShowLabel || !lastIsNeedToShowLabel && isNeedToShowLabel) || isLabelOrZoomChanged || isBreakForFeature)
             {
                 CreateFeatureAndAddToResult();
 
@@ -463,7 +459,7 @@ public static class FeatureProvider
             stationRadius2 = GetLength(WebMercator.GetDistance(midLat, midLon, stationsForMainStation.Last().Lat, stationsForMainStation.Last().Lon), 16);
         }
 
-        var item = new GeoJSON.Text.Feature.Feature(new Point(new Position(midLat, midLon)))
+        return new GeoJSON.Text.Feature.Feature(new Point(new Position(midLat, midLon)))
         {
             Properties =
             {
@@ -475,8 +471,6 @@ public static class FeatureProvider
                 { "STATIONRADIUS2", stationRadius2.ToString() }
             }
         };
-
-        return item;
     }
 
     public static IEnumerable<GeoJSON.Text.Feature.Feature> GetLineFeaturesAcrossAsync(
@@ -499,13 +493,13 @@ public static class FeatureProvider
         {
             // The line ids are fetched before the null check on the stations because the else
             // branch also needs them.
-            var linesAccrossForNull = way.GetLinesAcrossIDsWithStation(way.StationB, true);
+            var wayLineIDs = way.GetLinesAcrossIDsWithStation(way.StationB, true);
 
             if (way.StationA != null && way.StationB != null)
             {
-                foreach (var lineIDSoLa in linesAccrossForNull)
+                foreach (var wayLineID in wayLineIDs)
                 {
-                    var lineID = lineIDSoLa;
+                    var lineID = wayLineID;
 
                     var line = lines.FirstOrDefault(x => x.Key == lineID).Value;
 
@@ -520,20 +514,18 @@ public static class FeatureProvider
                                 continue;
                             }
 
-                            var isSuitedStartPair = pair.LineID == lineID;
-
-                            if (isSuitedStartPair)
+                            if (pair.LineID == lineID)
                             {
                                 lst.Add(pair);
                             }
                         }
 
-                        var latsAlso = new List<double>();
-                        var lonsAlso = new List<double>();
+                        var pathLats = new List<double>();
+                        var pathLons = new List<double>();
 
                         try
                         {
-                            var color = string.Empty;
+                            var style = string.Empty;
 
                             // The path is the shortest route in the graph of this line's pairs
                             // from StationA to StationB; any failure to solve, or a path node
@@ -564,38 +556,38 @@ public static class FeatureProvider
 
                             foreach (var item in path)
                             {
-                                lonsAlso.Add(dict[item].Item2);
-                                latsAlso.Add(dict[item].Item1);
+                                pathLons.Add(dict[item].Item2);
+                                pathLats.Add(dict[item].Item1);
                             }
 
                             switch (line.TransportType)
                             {
                                 case TransportType.Bus:
-                                    color = "st-b";
+                                    style = "st-b";
                                     break;
 
                                 case TransportType.Tram:
                                 case TransportType.Train:
-                                    color = "st-r";
+                                    style = "st-r";
                                     break;
 
                                 case TransportType.Ferry:
                                 case TransportType.River:
-                                    color = "st-w";
+                                    style = "st-w";
                                     break;
 
                                 default:
-                                    color = "st-m";
+                                    style = "st-m";
                                     break;
                             }
 
-                            var lineFeature = GetLineStringFeature(lonsAlso.ToArray(),
-                                latsAlso.ToArray());
+                            var lineFeature = GetLineStringFeature(pathLons.ToArray(),
+                                pathLats.ToArray());
                             
                             // The ACROSS suffix keeps these ids distinct from ordinary line
                             // features carrying the same line id.
                             lineFeature.Properties.Add("LINEID", lineID.ToString() + "ACROSS");
-                            lineFeature.Properties.Add("STYLE", color);
+                            lineFeature.Properties.Add("STYLE", style);
                             lineFeature.Properties.Add("TYPE", "line");
                             lineFeature.Properties.Add("COLORID", distinctColors[colors[lineID]]);
 
@@ -619,7 +611,7 @@ public static class FeatureProvider
                         continue;
                     }
 
-                    if (linesAccrossForNull.Contains(pairs[i].LineID))
+                    if (wayLineIDs.Contains(pairs[i].LineID))
                     {
                         list.Add(pairs[i]);
                     }

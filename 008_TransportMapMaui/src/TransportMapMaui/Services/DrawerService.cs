@@ -240,7 +240,7 @@ public class DrawerService : IDrawerService
 	public async Task<IReadOnlyDictionary<string, SKBitmap>> DrawLinesPlates(IReadOnlyDictionary<int, ITransportLine> lines,
 	                                                                         IReadOnlyList<ITransportPairWithLine> pairs)
 	{
-		var points = new Dictionary<string, SKBitmap>();
+		var plates = new Dictionary<string, SKBitmap>();
 		var borderRadius = 2 * density;
 		var plateHeight = 10 * density;
 		var platePaddings = 3 * density;
@@ -257,7 +257,7 @@ public class DrawerService : IDrawerService
 			Style = SKPaintStyle.Fill,
 		};
 		var labelsByPairs = GetPairsLabels(lines, pairs);
-		var minZooms = new Dictionary<string, double>();
+		var plateWidths = new Dictionary<string, double>();
 		foreach (var labelByPair in labelsByPairs)
 		{
 			if (labelByPair.Value.Lines.Count != 0)
@@ -290,13 +290,13 @@ public class DrawerService : IDrawerService
 
 				// A plate with this key is already drawn, so these pairs reuse its stored width
 				// for their zoom threshold instead of drawing it again.
-				if (points.ContainsKey(pairLabel))
+				if (plates.ContainsKey(pairLabel))
 				{
 					foreach (var pair in labelByPair.Value.Pairs)
 					{
-						if (minZooms.TryGetValue(pairLabel, out var minZoom))
+						if (plateWidths.TryGetValue(pairLabel, out var plateWidth))
 						{
-							pair.SetMinZoomForPlate(minZoom, density);
+							pair.SetMinZoomForPlate(plateWidth, density);
 						}
 					}
 					continue;
@@ -313,12 +313,12 @@ public class DrawerService : IDrawerService
                 }
 				// The width is stored under the same key as the bitmap, so later pairs with this
 				// label get the same threshold.
-				minZooms.Add(pairLabel, width);
-				points.Add(pairLabel, bitmap);
+				plateWidths.Add(pairLabel, width);
+				plates.Add(pairLabel, bitmap);
 			}
 		}
 
-		return points;
+		return plates;
 	}
 
 	private (ITransportLine[] linesList, List<string> linesNames) CutLinePlatesName(ITransportLine[] lineList)
@@ -342,15 +342,15 @@ public class DrawerService : IDrawerService
 	            {
 	                for (int i = 0; i < lineList.Count(); ++i)
 	                {
-	                    var charthing = lineList[i].Name.Split(new string[] { " - " }, StringSplitOptions.None).ToList();
+	                    var nameParts = lineList[i].Name.Split(new string[] { " - " }, StringSplitOptions.None).ToList();
 	                    if (i == 0)
 	                    {
-	                        linesNames.Add(charthing.First());
+	                        linesNames.Add(nameParts.First());
 	                    }
 
 	                    if (i == lineList.Count() - 1)
 	                    {
-	                        linesNames.Add(charthing.Last());
+	                        linesNames.Add(nameParts.Last());
 	                        break;
                         }
 	                }

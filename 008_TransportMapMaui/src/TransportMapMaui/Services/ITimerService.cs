@@ -12,8 +12,8 @@ namespace TransportMapMaui.Services
         Task StartOneTime(long delaySec, Func<Task> callBack);
         Task StartOneTime(long delaySec, VoidDelegate callBack);
 
-        Task StartOneTimeMs(long delaySecMilliSec, Func<Task> callBack);
-        Task StartOneTimeMs(long delaySecMilliSec, VoidDelegate callBack);
+        Task StartOneTimeMs(long delayMilliseconds, Func<Task> callBack);
+        Task StartOneTimeMs(long delayMilliseconds, VoidDelegate callBack);
 
         /// <summary>
         /// FixRate and FixDelay repeat with a period in milliseconds. The Schedule variants below

@@ -14,13 +14,13 @@ namespace TransportMapMaui.Services
         public Task StartOneTime(long delaySec, Func<Task> callBack) => StartOneTimeMs(delaySec * 1000, callBack);
         public Task StartOneTime(long delaySec, VoidDelegate callBack) => StartOneTime(delaySec, Wrap(callBack));
 
-        public Task StartOneTimeMs(long delaySecMilliSec, Func<Task> callBack) =>
+        public Task StartOneTimeMs(long delayMilliseconds, Func<Task> callBack) =>
             Start(async ct =>
             {
-                await Wait(TimeSpan.FromMilliseconds(delaySecMilliSec), ct);
+                await Wait(TimeSpan.FromMilliseconds(delayMilliseconds), ct);
                 await callBack();
             });
-        public Task StartOneTimeMs(long delaySecMilliSec, VoidDelegate callBack) => StartOneTimeMs(delaySecMilliSec, Wrap(callBack));
+        public Task StartOneTimeMs(long delayMilliseconds, VoidDelegate callBack) => StartOneTimeMs(delayMilliseconds, Wrap(callBack));
 
         /// <summary>
         /// Runs at first, first + period, first + 2 period, ... however long each callback takes;

@@ -12,6 +12,7 @@ using Microsoft.Maui.Controls;
 using MapboxMaui.Query;
 using System.Collections.Concurrent;
 using TransportMapMaui.Services;
+using TransportMapMaui.Services.Settings;
 using System.Reactive.Linq;
 using SkiaSharp;
 using CommunityToolkit.Maui.Views;
@@ -106,7 +107,7 @@ namespace TransportMapMaui.Views.MapBox
                         return;
                     // A null location is ignored, so the marker stays at the last known position.
                     view.SourceManager?.UpdateUserLocationSource(
-                        FeatureProvider.GetCurrentLocationFuture(currentLocation.Latitude, currentLocation.Longitude));
+                        FeatureProvider.GetCurrentLocationFeature(currentLocation.Latitude, currentLocation.Longitude));
                 });
 
         public Location UserLocation
@@ -146,11 +147,11 @@ namespace TransportMapMaui.Views.MapBox
             // A line needs at least two points, so zero or one point clears the track source.
             if (UserTrack == null || UserTrack.Count < 2)
             {
-                SourceManager?.UpdateUserTrackDataSource(FeatureProvider.GetUserTrackFuture(null));
+                SourceManager?.UpdateUserTrackDataSource(FeatureProvider.GetUserTrackFeature(null));
             }
             else
             {
-                SourceManager?.UpdateUserTrackDataSource(FeatureProvider.GetUserTrackFuture(UserTrack));
+                SourceManager?.UpdateUserTrackDataSource(FeatureProvider.GetUserTrackFeature(UserTrack));
             }
         }
 
@@ -361,8 +362,8 @@ namespace TransportMapMaui.Views.MapBox
                     {
                         // The order matters. Several highlight layers are in both the 0.2 list and
                         // the StationsAcross list, and the last SetOpacity leaves them at 1.
-                        view.LayerManager?.SetOpacity(AllLayersForMaxOpacity, 0.2f);
-                        view.LayerManager?.SetOpacity(AllLayersForMiddleOpacity, 0.3f);
+                        view.LayerManager?.SetOpacity(AllLayersForMaxOpacity, MapProperties.FADED_OPACITY);
+                        view.LayerManager?.SetOpacity(AllLayersForMiddleOpacity, MapProperties.FADED_OPACITY_STATIONS);
                         view.LayerManager?.SetOpacity(AllLayersForStationsAcross, 1f);
                     }
                 });
@@ -390,8 +391,8 @@ namespace TransportMapMaui.Views.MapBox
                     }
                     else
                     {
-                        view.LayerManager?.SetOpacity(AllLayersForMaxOpacity, 0.2f);
-                        view.LayerManager?.SetOpacity(AllLayersForMiddleOpacity, 0.3f);
+                        view.LayerManager?.SetOpacity(AllLayersForMaxOpacity, MapProperties.FADED_OPACITY);
+                        view.LayerManager?.SetOpacity(AllLayersForMiddleOpacity, MapProperties.FADED_OPACITY_STATIONS);
                         view.LayerManager?.SetOpacity(AllLayersForStationsAcross, 1f);
                     }
                 });
@@ -417,8 +418,8 @@ namespace TransportMapMaui.Views.MapBox
                 }
                 else
                 {
-                    view.LayerManager?.SetOpacity(AllLayersForMaxOpacity, 0.2f);
-                    view.LayerManager?.SetOpacity(AllLayersForMiddleOpacity, 0.3f);
+                    view.LayerManager?.SetOpacity(AllLayersForMaxOpacity, MapProperties.FADED_OPACITY);
+                    view.LayerManager?.SetOpacity(AllLayersForMiddleOpacity, MapProperties.FADED_OPACITY_STATIONS);
                 }
 
             });
@@ -1014,10 +1015,10 @@ namespace TransportMapMaui.Views.MapBox
         {
             if (MauiMapView == null)
                 return;
-            var _ = DateTime.Now;
+            var now = DateTime.Now;
             TimeSpan? timeSpan;
             if (LastCameraUpdate != null)
-                timeSpan = _ - LastCameraUpdate;
+                timeSpan = now - LastCameraUpdate;
             else
                 timeSpan = default;
             // Milliseconds is the millisecond component of the span (0 to 999), not the total.
@@ -1110,8 +1111,8 @@ namespace TransportMapMaui.Views.MapBox
             {
                 // Same dimming order as for highlights: dim first, then raise the StationsAcross
                 // layers, so overlapping layers end at 1.
-                LayerManager?.SetOpacity(AllLayersForMaxOpacity, 0.2f);
-                LayerManager?.SetOpacity(AllLayersForMiddleOpacity, 0.3f);
+                LayerManager?.SetOpacity(AllLayersForMaxOpacity, MapProperties.FADED_OPACITY);
+                LayerManager?.SetOpacity(AllLayersForMiddleOpacity, MapProperties.FADED_OPACITY_STATIONS);
                 LayerManager?.SetOpacity(AllLayersForStationsAcross, 1f);
             }
         }
