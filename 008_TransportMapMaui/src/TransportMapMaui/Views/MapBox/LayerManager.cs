@@ -10,6 +10,7 @@ using Microsoft.Maui.Graphics;
 using Microsoft.Maui.ApplicationModel;
 using TransportMapMaui.Extensions;
 using TransportMapMaui.Utils;
+using TransportMapMaui.Services.Settings;
 using System.Linq;
 using Application = Microsoft.Maui.Controls.Application;
 
@@ -146,13 +147,13 @@ namespace TransportMapMaui.Views.MapBox
             new LayerParameters("s-lines", "l-line-w", "st-w"),
             
             new LayerParameters("s-sd-lines-hl", "l-line-w-hl","st-w"),
-            new LayerParameters("s-lines", "l-line-b", "st-b", 14d),
-            new LayerParameters("s-lines", "l-line-b-dash", "st-b", 14d),
+            new LayerParameters("s-lines", "l-line-b", "st-b", MapProperties.BUS_ZOOM_LEVEL),
+            new LayerParameters("s-lines", "l-line-b-dash", "st-b", MapProperties.BUS_ZOOM_LEVEL),
             new LayerParameters("s-sd-lines-hl", "l-line-b-hl","st-b"),
             new LayerParameters("s-sd-lines-hl", "l-line-b-dash-hl", "st-b"),
             
-            new LayerParameters("s-lines", "l-line-r", "st-r", 11d),
-            new LayerParameters("s-lines", "l-line-r-dash", "st-r", 11d),
+            new LayerParameters("s-lines", "l-line-r", "st-r", MapProperties.RAIL_ZOOM_LEVEL),
+            new LayerParameters("s-lines", "l-line-r-dash", "st-r", MapProperties.RAIL_ZOOM_LEVEL),
             new LayerParameters("s-sd-lines-hl", "l-line-r-hl", "st-r"),
             new LayerParameters("s-sd-lines-hl", "l-line-r-dash-hl", "st-r"),
             
@@ -170,10 +171,10 @@ namespace TransportMapMaui.Views.MapBox
             new LayerParameters("s-lines", "l-line-label", "11", 14d),
             
             new LayerParameters("s-stations", "l-station-w", "st-w", 11d),
-            new LayerParameters("s-stations", "l-station-b", "st-b", 14d),
+            new LayerParameters("s-stations", "l-station-b", "st-b", MapProperties.BUS_ZOOM_LEVEL),
             new LayerParameters("s-stations", "l-station-funicable", "st-funicable"),
-            new LayerParameters("s-stations", "l-station-r", "st-r", 11d),
-            new LayerParameters("s-stations", "l-station-r-last", "st-r-last", 11d),
+            new LayerParameters("s-stations", "l-station-r", "st-r", MapProperties.RAIL_ZOOM_LEVEL),
+            new LayerParameters("s-stations", "l-station-r-last", "st-r-last", MapProperties.RAIL_ZOOM_LEVEL),
             new LayerParameters("s-stations", "l-station-m", "st-m"),
             new LayerParameters("s-stations", "l-station-m-transit", "st-m-transit"),
             new LayerParameters("s-stations", "l-station-m-transit-2", "st-m-transit"),
@@ -190,15 +191,15 @@ namespace TransportMapMaui.Views.MapBox
             new LayerParameters("s-line-sel", "l-line-w-sel","st-w"),
             
             new LayerParameters("s-stations", "l-i-station-r", null, 14d),
-            new LayerParameters("s-stations", "l-b-i-station-r", "st-b", 14d),
+            new LayerParameters("s-stations", "l-b-i-station-r", "st-b", MapProperties.BUS_ZOOM_LEVEL),
             new LayerParameters("s-stations-sec", "l-i-station-r-sec", null, 13d),
             
-            new LayerParameters("s-stations", "l-label-station-b", "st-b", 14d),
+            new LayerParameters("s-stations", "l-label-station-b", "st-b", MapProperties.BUS_ZOOM_LEVEL),
             new LayerParameters("s-stations", "l-label-station-funicable", "st-funicable", 12d),
             new LayerParameters("s-stations", "l-label-station-r", "st-r", 12d),
             new LayerParameters("s-stations", "l-label-station-m", "st-m", 11d),
             new LayerParameters("s-stations", "l-label-station-m-transit", "st-m-transit"),
-            new LayerParameters("s-stations", "l-label-station-r-last", "st-r-last", 11d),
+            new LayerParameters("s-stations", "l-label-station-r-last", "st-r-last", MapProperties.RAIL_ZOOM_LEVEL),
             new LayerParameters("s-stations", "l-label-station-m-last", "st-m-last"),
             
             new LayerParameters("s-sd-lines-hl", "l-line-label-16-hl", "16", 16d),
@@ -594,14 +595,12 @@ namespace TransportMapMaui.Views.MapBox
                 case "l-b-i-station-r":
                 {
 
-                    var propForFil = lp.StyleID;
-                    var iconSi = 0.5d;
                     return GetSymbolLayer(lp,
                         iconAllowOverlap: true,
-                        iconSize: iconSi,
+                        iconSize: 0.5d,
                         propIconImage: "ICONNAME",
                         propForFilter: "STYLE",
-                        filter: propForFil,
+                        filter: lp.StyleID,
                         textFonts: null,
                         propTextAnchor: "",
                         textAnchorDirection: Direction.LabelDirection.NNE);
@@ -671,10 +670,9 @@ namespace TransportMapMaui.Views.MapBox
                 case "l-label-station-b":
                 case "l-label-station-b-sel":
                 {
-                    var textDefColor = Application.Current.RequestedTheme == AppTheme.Dark ? Colors.White : Colors.Black;
+                    var textHaloColor = Application.Current.RequestedTheme == AppTheme.Dark ? Colors.White : Colors.Black;
                     var textTransform = TextTransform.Uppercase;
-                    var textHaloColor = Application.Current.RequestedTheme == AppTheme.Dark ? Colors.Black : Colors.White;
-                    var propForFil = lp.StyleID;
+                    var textDefColor = Application.Current.RequestedTheme == AppTheme.Dark ? Colors.Black : Colors.White;
                     // Anchor, justification and offset are looked up per feature from ICONANCH in
                     // the direction tables. The direction arguments are used when that lookup has
                     // no value.
@@ -692,14 +690,14 @@ namespace TransportMapMaui.Views.MapBox
                         textAllowOverlap: false,
                         textIgnorePlacement: false,
                         textTransform: textTransform,
-                        textColor: textHaloColor,
+                        textColor: textDefColor,
                         textColorValueType: ValueType.Fixed,
                         propTextAnchor: "ICONANCH", textAnchorDirection: Direction.LabelDirection.EE,
                         iconAnchorDirection: Direction.LabelDirection.NNE,
                         propTextOffset: "ICONANCH",
-                        textHaloColor: textDefColor,
+                        textHaloColor: textHaloColor,
                         textHaloWidth: 0.6d,
-                        propForFilter: "STYLE", filter: propForFil);
+                        propForFilter: "STYLE", filter: lp.StyleID);
                 }
                 case "l-label-station-m":
                 case "l-label-station-m-sel":
@@ -710,7 +708,6 @@ namespace TransportMapMaui.Views.MapBox
                 var textHaloColor = Application.Current.RequestedTheme == AppTheme.Dark ? Colors.White : Colors.Black;
                 var textTransform = TextTransform.Uppercase;
                 var textDefColor = Application.Current.RequestedTheme == AppTheme.Dark ? Colors.Black : Colors.White;
-                var propForFil = lp.StyleID;
                     return GetSymbolLayer(lp, 
                         propTextField: "STATIONNAME",
                         textSize: 8d,
@@ -733,7 +730,7 @@ namespace TransportMapMaui.Views.MapBox
                         propTextOffset: "ICONANCH",
                         textHaloColor: textHaloColor,
                         textHaloWidth: 0.6d,
-                        propForFilter: "STYLE", filter: propForFil);
+                        propForFilter: "STYLE", filter: lp.StyleID);
                 }
                 case "l-label-station-m-transit":
                 case "l-label-station-m-transit-sel":
@@ -741,7 +738,6 @@ namespace TransportMapMaui.Views.MapBox
                     var textHaloColor = Application.Current.RequestedTheme == AppTheme.Dark ? Colors.White : Colors.Black;
                     var textTransform = TextTransform.Uppercase;
                     var textDefColor = Application.Current.RequestedTheme == AppTheme.Dark ? Colors.Black : Colors.White;
-                    var propForFil = lp.StyleID;
                     return GetSymbolLayer(lp,
                         propTextField: "STATIONNAME",
                         textSize: 8d,
@@ -764,15 +760,14 @@ namespace TransportMapMaui.Views.MapBox
                         propTextOffset: "ICONANCH",
                         textHaloColor: textHaloColor,
                         textHaloWidth: 0.6d,
-                        propForFilter: "STYLE", filter: propForFil);
+                        propForFilter: "STYLE", filter: lp.StyleID);
                 }
                 case "l-label-station-r":
                 case "l-label-station-r-sel":
                 {
-                    var textDefColor = Application.Current.RequestedTheme == AppTheme.Dark ? Colors.White : Colors.Black;
+                    var textHaloColor = Application.Current.RequestedTheme == AppTheme.Dark ? Colors.White : Colors.Black;
                     var textTransform = TextTransform.Uppercase;
-                    var textHaloColor = Application.Current.RequestedTheme == AppTheme.Dark ? Colors.Black : Colors.White;
-                    var propForFil = lp.StyleID;
+                    var textDefColor = Application.Current.RequestedTheme == AppTheme.Dark ? Colors.Black : Colors.White;
                     return GetSymbolLayer(lp,
                         propTextField: "STATIONNAME",
                         textSize: 8d,
@@ -788,14 +783,14 @@ namespace TransportMapMaui.Views.MapBox
                         textAllowOverlap: false,
                         textIgnorePlacement: false,
                         textTransform: textTransform,
-                        textColor: textHaloColor,
+                        textColor: textDefColor,
                         textColorValueType: ValueType.Fixed,
                         propTextAnchor: "ICONANCH", textAnchorDirection: Direction.LabelDirection.EE,
                         iconAnchorDirection: Direction.LabelDirection.NNE,
                         propTextOffset: "ICONANCH",
-                        textHaloColor: textDefColor,
+                        textHaloColor: textHaloColor,
                         textHaloWidth: 0.6d,
-                        propForFilter: "STYLE", filter: propForFil);
+                        propForFilter: "STYLE", filter: lp.StyleID);
                 }
                 case "l-label-station-m-last":
                 case "l-label-station-m-last-sel":
@@ -807,8 +802,6 @@ namespace TransportMapMaui.Views.MapBox
                     
                     // The property re-evaluates on each access, so each layer build gets its own
                     // expression.
-                    var ss = LinearZoomMetroLabelSizesExpression;
-                    var propForFil = lp.StyleID;
                     // These layers draw a prebuilt image per station, chosen by STATIONID and
                     // placed by ICONANCH with the 10-unit offset as the default. They need images
                     // loaded before they are built.
@@ -826,11 +819,11 @@ namespace TransportMapMaui.Views.MapBox
                         iconAnchorDirection: Direction.LabelDirection.EE,
                         propIconOffset: "ICONANCH",
                         iconOffset: textOffsetLabel,
-                        iconSize: ss,
+                        iconSize: LinearZoomMetroLabelSizesExpression,
                         textHaloColor: null,
                         textHaloWidth: 0d,
                         propIconImage: "STATIONID",
-                        propForFilter: "STYLE", filter: propForFil);
+                        propForFilter: "STYLE", filter: lp.StyleID);
                 }
                 case "l-label-station-r-last":
                 case "l-label-station-r-last-sel":
@@ -839,8 +832,6 @@ namespace TransportMapMaui.Views.MapBox
                     {
                         10d, 0d
                     };
-                    var ss1 = LinearZoomRailLabelSizesExpression;
-                    var propForFil = lp.StyleID;
                     return GetSymbolLayer(lp,
                         textSize: 0d,
                         startPoint: 0d,
@@ -855,11 +846,11 @@ namespace TransportMapMaui.Views.MapBox
                         iconAnchorDirection: Direction.LabelDirection.EE,
                         propIconOffset: "ICONANCH",
                         iconOffset: textOffsetLabel,
-                        iconSize: ss1,
+                        iconSize: LinearZoomRailLabelSizesExpression,
                         textHaloColor: null,
                         textHaloWidth: 0,
                         propIconImage: "STATIONID",
-                        propForFilter: "STYLE", filter: propForFil);
+                        propForFilter: "STYLE", filter: lp.StyleID);
                 }
                 case "l-user-location-custom":
                     return GetCircleLayer(lp, 0.7d, radius: 5,  
