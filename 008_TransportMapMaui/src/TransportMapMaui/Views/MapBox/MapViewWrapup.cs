@@ -708,8 +708,8 @@ namespace TransportMapMaui.Views.MapBox
                         // DistinctColorsLoaded) and have not yet been applied. After a theme
                         // change resets dataAppliedState to Loading, this rebuilds the
                         // LayerManager for the new style.
-                        dataAppliedState = AddDataToMap((int)dataLoadingState >= (int)DataLoadingState.DistinctColorsLoaded &&
-                        (int)dataAppliedState < (int)DataLoadingState.DistinctColorsLoaded);
+                        dataAppliedState = AddDataToMap(dataLoadingState >= DataLoadingState.DistinctColorsLoaded &&
+                        dataAppliedState < DataLoadingState.DistinctColorsLoaded);
                         break;
                     case MapLoadingState.MapLoaded:
                         // MapLoaded catches up every stage whose data has arrived but is not
@@ -717,24 +717,24 @@ namespace TransportMapMaui.Views.MapBox
                         // dataAppliedState (what is on the map). Example: data at StationsLoaded
                         // and applied at DistinctColorsLoaded gives layers, lines and stations
                         // true and both plate flags false.
-                        dataAppliedState = AddDataToMap((int)dataLoadingState >= (int)DataLoadingState.DistinctColorsLoaded &&
-                             (int)dataAppliedState < (int)DataLoadingState.DistinctColorsLoaded,
-                             (int)dataLoadingState >= (int)DataLoadingState.DistinctColorsLoaded &&
-                             (int)dataAppliedState < (int)DataLoadingState.LayersLoaded,
-                             (int)dataLoadingState >= (int)DataLoadingState.LinesLoaded &&
-                             (int)dataAppliedState < (int)DataLoadingState.LinesLoaded,
-                             (int)dataLoadingState >= (int)DataLoadingState.StationsLoaded &&
-                            (int)dataAppliedState < (int)DataLoadingState.StationsLoaded,
-                            (int)dataLoadingState >= (int)DataLoadingState.StationPlatesLoaded &&
-                            (int)dataAppliedState < (int)DataLoadingState.StationPlatesLoaded,
-                            (int)dataLoadingState >= (int)DataLoadingState.LinesPlatesLoaded &&
-                            (int)dataAppliedState < (int)DataLoadingState.LinesPlatesLoaded);
+                        dataAppliedState = AddDataToMap(dataLoadingState >= DataLoadingState.DistinctColorsLoaded &&
+                             dataAppliedState < DataLoadingState.DistinctColorsLoaded,
+                             dataLoadingState >= DataLoadingState.DistinctColorsLoaded &&
+                             dataAppliedState < DataLoadingState.LayersLoaded,
+                             dataLoadingState >= DataLoadingState.LinesLoaded &&
+                             dataAppliedState < DataLoadingState.LinesLoaded,
+                             dataLoadingState >= DataLoadingState.StationsLoaded &&
+                            dataAppliedState < DataLoadingState.StationsLoaded,
+                            dataLoadingState >= DataLoadingState.StationPlatesLoaded &&
+                            dataAppliedState < DataLoadingState.StationPlatesLoaded,
+                            dataLoadingState >= DataLoadingState.LinesPlatesLoaded &&
+                            dataAppliedState < DataLoadingState.LinesPlatesLoaded);
                         break;
                 }
                 // The state is recorded after the data is applied, so a data handler waiting on
                 // the lock sees the new map state only once this stage's work is on the map.
                 mapLoadingState = newMapLoadingState;
-                if (dataLoadingState.Equals(DataLoadingState.LinesPlatesLoaded) && (int)mapLoadingState >= (int)MapLoadingState.StyleLoaded)
+                if (dataLoadingState.Equals(DataLoadingState.LinesPlatesLoaded) && mapLoadingState >= MapLoadingState.StyleLoaded)
                     OnMapInitFinishedCommand?.Execute(null);
             }
         }
@@ -756,56 +756,56 @@ namespace TransportMapMaui.Views.MapBox
                         // Colors arriving again always rebuild the LayerManager, with no check on
                         // dataAppliedState, and re-add layers once the map is loaded.
                         dataAppliedState = AddDataToMap(
-                            (int)mapLoadingState > (int)MapLoadingState.Loading,
+                            mapLoadingState > MapLoadingState.Loading,
                             mapLoadingState == MapLoadingState.MapLoaded);
                         break;
                     case DataLoadingState.LinesLoaded:
                         dataAppliedState = AddDataToMap(
-                        (int)mapLoadingState > (int)MapLoadingState.Loading &&
-                        (int)dataAppliedState < (int)DataLoadingState.DistinctColorsLoaded,
+                        mapLoadingState > MapLoadingState.Loading &&
+                        dataAppliedState < DataLoadingState.DistinctColorsLoaded,
                         mapLoadingState == MapLoadingState.MapLoaded &&
-                        (int)dataAppliedState < (int)DataLoadingState.LayersLoaded,
+                        dataAppliedState < DataLoadingState.LayersLoaded,
                         mapLoadingState == MapLoadingState.MapLoaded &&
-                        (int)dataAppliedState < (int)DataLoadingState.LinesLoaded);
+                        dataAppliedState < DataLoadingState.LinesLoaded);
                         break;
                     case DataLoadingState.StationsLoaded:
                         dataAppliedState = AddDataToMap(
-                        (int)mapLoadingState > (int)MapLoadingState.Loading &&
-                        (int)dataAppliedState < (int)DataLoadingState.DistinctColorsLoaded,
+                        mapLoadingState > MapLoadingState.Loading &&
+                        dataAppliedState < DataLoadingState.DistinctColorsLoaded,
                         mapLoadingState == MapLoadingState.MapLoaded &&
-                        (int)dataAppliedState < (int)DataLoadingState.LayersLoaded,
+                        dataAppliedState < DataLoadingState.LayersLoaded,
                         mapLoadingState == MapLoadingState.MapLoaded &&
-                        (int)dataAppliedState < (int)DataLoadingState.LinesLoaded,
+                        dataAppliedState < DataLoadingState.LinesLoaded,
                         mapLoadingState == MapLoadingState.MapLoaded &&
-                        (int)dataAppliedState < (int)DataLoadingState.StationsLoaded);
+                        dataAppliedState < DataLoadingState.StationsLoaded);
                         break;
                     case DataLoadingState.StationPlatesLoaded:
                         dataAppliedState = AddDataToMap(
-                        (int)mapLoadingState > (int)MapLoadingState.Loading &&
-                        (int)dataAppliedState < (int)DataLoadingState.DistinctColorsLoaded,
+                        mapLoadingState > MapLoadingState.Loading &&
+                        dataAppliedState < DataLoadingState.DistinctColorsLoaded,
                         mapLoadingState == MapLoadingState.MapLoaded &&
-                        (int)dataAppliedState < (int)DataLoadingState.LayersLoaded,
+                        dataAppliedState < DataLoadingState.LayersLoaded,
                         mapLoadingState == MapLoadingState.MapLoaded &&
-                        (int)dataAppliedState < (int)DataLoadingState.LinesLoaded,
+                        dataAppliedState < DataLoadingState.LinesLoaded,
                         mapLoadingState == MapLoadingState.MapLoaded &&
-                        (int)dataAppliedState < (int)DataLoadingState.StationsLoaded,
+                        dataAppliedState < DataLoadingState.StationsLoaded,
                         mapLoadingState == MapLoadingState.MapLoaded &&
-                        (int)dataAppliedState < (int)DataLoadingState.StationPlatesLoaded);
+                        dataAppliedState < DataLoadingState.StationPlatesLoaded);
                         break;
                     case DataLoadingState.LinesPlatesLoaded:
                         dataAppliedState = AddDataToMap(
-                        (int)mapLoadingState > (int)MapLoadingState.Loading &&
-                        (int)dataAppliedState < (int)DataLoadingState.DistinctColorsLoaded,
+                        mapLoadingState > MapLoadingState.Loading &&
+                        dataAppliedState < DataLoadingState.DistinctColorsLoaded,
                         mapLoadingState == MapLoadingState.MapLoaded &&
-                        (int)dataAppliedState < (int)DataLoadingState.LayersLoaded,
+                        dataAppliedState < DataLoadingState.LayersLoaded,
                         mapLoadingState == MapLoadingState.MapLoaded &&
-                        (int)dataAppliedState < (int)DataLoadingState.LinesLoaded,
+                        dataAppliedState < DataLoadingState.LinesLoaded,
                         mapLoadingState == MapLoadingState.MapLoaded &&
-                        (int)dataAppliedState < (int)DataLoadingState.StationsLoaded,
+                        dataAppliedState < DataLoadingState.StationsLoaded,
                         mapLoadingState == MapLoadingState.MapLoaded &&
-                        (int)dataAppliedState < (int)DataLoadingState.StationPlatesLoaded,
+                        dataAppliedState < DataLoadingState.StationPlatesLoaded,
                         mapLoadingState == MapLoadingState.MapLoaded &&
-                        (int)dataAppliedState < (int)DataLoadingState.LinesPlatesLoaded);
+                        dataAppliedState < DataLoadingState.LinesPlatesLoaded);
                         break;
                     case DataLoadingState.Loading:
                         break;
@@ -818,7 +818,7 @@ namespace TransportMapMaui.Views.MapBox
                 // The init-finished command fires when the last data stage lands once the style
                 // is loaded. The same check in OnMapLoadingStateChanged covers the opposite
                 // arrival order, so it can fire more than once (again after a theme change).
-                if (dataLoadingState.Equals(DataLoadingState.LinesPlatesLoaded) && (int)mapLoadingState >= (int)MapLoadingState.StyleLoaded)
+                if (dataLoadingState.Equals(DataLoadingState.LinesPlatesLoaded) && mapLoadingState >= MapLoadingState.StyleLoaded)
                     OnMapInitFinishedCommand?.Execute(null);
             }
         }
