@@ -70,7 +70,7 @@ namespace TransportMapMaui.Views
         {
             return new LabelNunito
             {
-                FontSize = DeviceInfo.Platform == DevicePlatform.Android ? 14 : 14,
+                FontSize = 14,
                 NunitoStyle = "SemiBold",
                 Text = text,
                 TextColor = Colors.White,
@@ -89,7 +89,7 @@ namespace TransportMapMaui.Views
         {
             return new Label
             {
-                FontSize = DeviceInfo.Platform == DevicePlatform.Android ? 24 : 24,
+                FontSize = 24,
                 Text = text,
                 TextColor = Colors.White,
                 TranslationY = DeviceInfo.Platform == DevicePlatform.Android ? 0 : -2,

@@ -500,13 +500,13 @@ public class SearchView : MaterialFrame
 				lineBadges[x].SetLine(LineResults[x]);
 				// The pooled badge instances are reused on every rebuild. The layouts were cleared
 				// above, so each badge is added to only one parent.
-				LinesLayout.Children.Add((View) lineBadges[x]);
+				LinesLayout.Children.Add(lineBadges[x]);
 			}
 
 			for (var x = 0; x < (StationResults?.Count ?? 0) && x < stationBadges.Count; x++)
 			{
 				stationBadges[x].SetStation(StationResults[x]);
-				StationsLayout.Children.Add((View) stationBadges[x]);
+				StationsLayout.Children.Add(stationBadges[x]);
 			}
 			
 			LinesMoreLabel.IsVisible = LineResults?.Count > lineBadges.Count;

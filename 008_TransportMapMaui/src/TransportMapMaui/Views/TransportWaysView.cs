@@ -56,7 +56,7 @@ public class TransportWaysView : ContentView
             propertyChanged: (bindable, oldValue, newValue) =>
             {
                 var view = (TransportWaysView)bindable;
-                view.ScaleToStart.Command = (ICommand)newValue;
+                view.ScaleToStartButton.Command = (ICommand)newValue;
             });
 
     public static readonly BindableProperty IsUserTrackVisibleProperty = BindableProperty.Create(
@@ -146,7 +146,7 @@ public class TransportWaysView : ContentView
     private VisualElement EmptyBackground1, EmptyBackground2, TrayBackground;
     private Grid RightBorderTrayBackground;
     private readonly ImageButton DownloadMapButton;
-    private readonly ActiveImageButton SavedRoutesButton, UserLocationButton, ScaleToStart, TraceButton, BusButton;
+    private readonly ActiveImageButton SavedRoutesButton, UserLocationButton, ScaleToStartButton, TraceButton, BusButton;
     private readonly Frame MainButton;
     private ITransportWay? CurrentWay;
     
@@ -279,7 +279,7 @@ public class TransportWaysView : ContentView
             Margin = new Thickness(10 * marginScaleFactor, 5, 10 * marginScaleFactor, 0),
             VerticalOptions = LayoutOptions.Start
         };
-        ScaleToStart = new ActiveImageButton
+        ScaleToStartButton = new ActiveImageButton
         {
             AutomationId = "TransportWaysView_ScaleToStart",
             Source = "map_light",
@@ -332,7 +332,7 @@ public class TransportWaysView : ContentView
         [
             SavedRoutesButton,
             UserLocationButton,
-            ScaleToStart,
+            ScaleToStartButton,
         ];
         
         // Must run after SecondaryButtons is filled, because both methods iterate it.
@@ -649,7 +649,7 @@ public class TransportWaysView : ContentView
                     {
                         SavedRoutesButton,
                         UserLocationButton,
-                        ScaleToStart,
+                        ScaleToStartButton,
                         TraceButton,
                         BusButton
                     },
@@ -759,7 +759,7 @@ public class TransportWaysView : ContentView
         };
     }
 
-    private static IView GetHotPointMaterialFrame(Color color)
+    private static IView GetHotPointView(Color color)
     {
         return new BoxView { Color = color, WidthRequest = 8, HeightRequest = 8, CornerRadius = 4 };
     }
@@ -958,7 +958,7 @@ public class TransportWaysView : ContentView
                         }
                         else
                         {
-                            stackLayout.Children.Add(GetHotPointMaterialFrame(Color.FromArgb("#" + CurrentWay.TopLineColor)));
+                            stackLayout.Children.Add(GetHotPointView(Color.FromArgb("#" + CurrentWay.TopLineColor)));
                         }
                     }
                     else if ((stackLayout.Children[0] as Material.TransportWayFrame)?.Way.Equals(CurrentWay) == false && stackLayout.Children.Count > 1)
