@@ -440,8 +440,7 @@ namespace TransportMapMaui.Extensions
             if (!string.IsNullOrWhiteSpace(iconImageProp))
             {
                 imagesParameterArray[0] = MapboxMaui.Expressions.DslExpression.Get(iconImageProp);
-                var expr = MapboxMaui.Expressions.DslExpression.Match(imagesParameterArray);
-                layer.IconImage = expr; //imageId <==> flat_station
+                layer.IconImage = MapboxMaui.Expressions.DslExpression.Match(imagesParameterArray); //imageId <==> flat_station
             }
             return layer;
         }
@@ -584,14 +583,14 @@ namespace TransportMapMaui.Extensions
         /// Layout: [input, key1, value1, ..., keyN, valueN, fallback]; slot 0 and the last slot are
         /// left null for the caller. Example: 3 entries give length 8, with pairs in slots 1 to 6.
         /// </summary>
-        private static object[] GenerateParameterArrayForExpression(IDictionary<string, object> offsets)
+        private static object[] GenerateParameterArrayForExpression(IDictionary<string, object> entries)
         {
-            var parameterArray = new object[(offsets.Count * 2) + 2];
+            var parameterArray = new object[(entries.Count * 2) + 2];
             int i = 1;
-            foreach (var offset in offsets)
+            foreach (var entry in entries)
             {
-                parameterArray[i] = offset.Key;
-                parameterArray[i + 1] = offset.Value;
+                parameterArray[i] = entry.Key;
+                parameterArray[i + 1] = entry.Value;
                 i += 2;
             }
 

@@ -3,8 +3,8 @@ using Microsoft.Maui.Graphics;
 namespace TransportMapMaui.Models
 {
     /// <summary>
-    /// A route between two stations. StationIdFrom and StationIdTo are strings while Stops holds
-    /// long IDs, so convert before matching. Each end's color appears twice: ColorValueFrom and
+    /// A route between two stations. StationIdFrom and StationIdTo hold the end stations' names;
+    /// Stops holds their long IDs. Each end's color appears twice: ColorValueFrom and
     /// ColorValueTo as text, and ColorFrom and ColorTo as Color.
     /// </summary>
     public interface ITransportRoute
@@ -40,12 +40,12 @@ namespace TransportMapMaui.Models
         public string ColorValueTo { get; }
 
         /// <summary>
-        /// The ID of the starting station.
+        /// The name of the starting station.
         /// </summary>
         public string StationIdFrom { get; }
 
         /// <summary>
-        /// The ID of the destination station.
+        /// The name of the destination station.
         /// </summary>
         public string StationIdTo { get; }
 

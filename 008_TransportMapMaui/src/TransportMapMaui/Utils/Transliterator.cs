@@ -154,11 +154,11 @@ namespace TransportMapMaui.Utils
 
             // For example, U+1E0A splits into row 0x1E and index 0x0A. Each half of a
             // surrogate pair is split on its own.
-            var pair = (c & 0xFF00) >> 8;
-            var code = c & 0xFF;
+            var row = (c & 0xFF00) >> 8;
+            var index = c & 0xFF;
 
-            if (characters.TryGetValue(pair, out var chars) && code < chars.Length)
-                return chars[code];
+            if (characters.TryGetValue(row, out var chars) && index < chars.Length)
+                return chars[index];
 
             // Other Latin letters with accents (ä, é, ñ...) give their base letter; a character
             // with no Latin base, such as ß or ł, gives "".
