@@ -1,6 +1,6 @@
 #pragma warning disable 1591
 
-namespace Com.Mapbox.Lorvobex.GalneDor
+namespace Com.Mapbox.Geojson
 {
 	public class Resource : global::_Microsoft.Android.Resource.Designer.Resource
 	{
