@@ -1,4 +1,4 @@
-// Stand-in for the Mapbox Maps SDK Java types the bindings 004-006 name but don't hold; they are opaque here (JNI-level members throw NotSupportedException).
+// Stand-in for the Mapbox Maps SDK Java types the Com.Mapbox.Maps.Android and Com.Mapbox.Plugin bindings name but don't hold; they are opaque here (JNI-level members throw NotSupportedException).
 using System;
 using Android.Runtime;
 using Java.Interop;

@@ -1,4 +1,4 @@
-// Stand-in for the binding-generated CircleAnnotationClickEventArgs that part 005 uses but lacks (compiled into 005: it names 005's CircleAnnotation).
+// Stand-in for the binding-generated CircleAnnotationClickEventArgs that Com.Mapbox.Plugin.MapsAnnotation uses but lacks (compiled into it: it names its CircleAnnotation).
 using System;
 
 namespace Com.Mapbox.Maps.Plugins.Annotations.Generated

@@ -1,4 +1,4 @@
-// Stand-in for Mapbox's com/mapbox/maps/MapControllable binding interface, which part 004's invoker implements but 004 lacks (compiled into 004: it names 004's MapboxMap and renderer listeners).
+// Stand-in for Mapbox's com/mapbox/maps/MapControllable binding interface, which Com.Mapbox.Maps.Android's invoker implements but it lacks (compiled into it: it names its MapboxMap and renderer listeners).
 using System;
 using Android.Runtime;
 

@@ -1,2 +1,2 @@
-// Stand-in for the generator's per-assembly _JniMarshal_* delegates that part 002 uses but lost (compiled into 002).
+// Stand-in for the generator's per-assembly _JniMarshal_* delegates that Com.Mapbox.Base.Common uses but lost (compiled into it).
 internal delegate void _JniMarshal_PPL_V (nint jnienv, nint klass, nint p0);
