@@ -125,6 +125,12 @@ public class JobTests
 
         await app.Press("TransportWaysView_CloseButton");
         app.Ui(() => Assert.Single(app.ViewModel.TransportWays));
+
+        // From Hauptbahnhof (U1, U2) to Westpark (U1) the panel shows the way's one line.
+        await app.Execute(vm => vm.DeselectAllCommand);
+        await app.TapStation(103);
+        await app.TapStation(101);
+        app.Ui(() => Assert.Equal(1, Assert.Single(app.View<Layout>("TransportWaysView_LinesLayout").Children.OfType<TransportBadge>()).Line.ID));
     }
 
     [Fact]

@@ -46,19 +46,18 @@ namespace TransportMapMaui.Models
             if (isA)
             {
                 StationA = transportStation;
-                OnPropertyChanged(nameof(StationA));
             }
             else
             {
                 StationB = transportStation;
-                OnPropertyChanged(nameof(StationB));
             }
 
-            // The line list is rebuilt after either end changes, so TopLineID and TopLineColor
-            // follow the new stations.
+            // The line list is rebuilt before the change is announced, so TopLineID, TopLineColor
+            // and the lines a listener reads follow the new stations.
             _transportLinesAcross = this.LinesAcrossIDs
                 .Select(x => allLines[x])
                 .ToList();
+            OnPropertyChanged(isA ? nameof(StationA) : nameof(StationB));
         }
 
         /// <summary>
