@@ -53,6 +53,10 @@ public class JobTests
         app.Ui(() => Assert.Equal(2, Assert.Single(app.ViewModel.LineSearchResults).ID));
         Assert.True(app.Ui(() => app.View<FlexLayout>("SearchView_LinesLayout").IsVisible));
 
+        // A station name of exactly the badge's length is shown whole.
+        await app.Do(() => app.View<Entry>("SearchView_SearchBar").Text = "Kirch");
+        Assert.Equal("Kirchplatz", app.Ui(() => app.View<FlexLayout>("SearchView_StationsLayout").GetVisualTreeDescendants().OfType<Label>().Single().Text));
+
         // A text that finds nothing hides the results.
         await app.Do(() => app.View<Entry>("SearchView_SearchBar").Text = "zzz");
         Assert.False(app.Ui(() => app.View<FlexLayout>("SearchView_LinesLayout").IsVisible));

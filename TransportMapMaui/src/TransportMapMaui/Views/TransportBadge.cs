@@ -179,10 +179,9 @@ namespace TransportMapMaui.Views
                 return string.Empty;
 
             var text = value.ToStringWithoutMultipleSpaces();
-            // Names shorter than maxLength are returned whole; a name of exactly maxLength is
-            // still cut and gets an ellipsis. Example: with 10, "Central St." (11) becomes
-            // "Central St…".
-            if (text.Length < maxLength)
+            // Names up to maxLength are returned whole; only longer ones are cut and get an
+            // ellipsis. Example: with 10, "Central St." (11) becomes "Central St…".
+            if (text.Length <= maxLength)
                 return text;
 
             return $"{text.Substring(0, maxLength)}…";
