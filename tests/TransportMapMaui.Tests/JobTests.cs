@@ -361,11 +361,15 @@ public class JobTests
     public async Task ThemeChangeReloadsTheMapInTheDarkStyle()
     {
         using var app = await AppDriver.StartAsync();
+        // With no saved routes the button shows its inactive image: "light" in a light theme, "dark" in a dark one.
+        string SavedRoutesImage() => app.Ui(() => ((FileImageSource)app.View<ImageButton>("TransportWaysView_SavedRoutesButton").Source).File);
+        Assert.Equal("saved_routes_light", SavedRoutesImage());
 
         await app.Host.SetThemeAsync(AppTheme.Dark);
         await app.Until(() => app.Map.MapboxStyle == MapboxStyle.DARK && app.Map.Sources.Any(s => s.Id == "s-lines" && s.Features.Count > 0));
 
         app.Ui(() => Assert.NotEmpty(app.Map.Layers));
+        Assert.Equal("saved_routes_dark", SavedRoutesImage());
     }
 
     [Fact]

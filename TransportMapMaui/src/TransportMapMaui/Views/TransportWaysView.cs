@@ -551,9 +551,9 @@ public class TransportWaysView : ContentView
         if (button.Source is FileImageSource fileImageSource)
         {
             string path = fileImageSource.File;
-            // This follows IsEnabled, not IsActive, and assigns a plain string, which converts to
-            // a file image source.
-            button.Source = button.IsEnabled
+            // An ActiveImageButton's image follows IsActive, any other button's IsEnabled; a plain
+            // string converts to a file image source.
+            button.Source = (button as ActiveImageButton)?.IsActive ?? button.IsEnabled
                 ? path.Replace(InactiveImageButtonSuffix, ActiveImageButtonSuffix)
                 : path.Replace(ActiveImageButtonSuffix, InactiveImageButtonSuffix);
         }
