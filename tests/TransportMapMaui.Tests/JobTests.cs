@@ -197,6 +197,7 @@ public class JobTests
     {
         using var app = await AppDriver.StartAsync();
         await app.Execute(vm => vm.SelectLineCommand, 1);
+        Assert.Equal(91, app.Ui(() => app.View<BoxView>("SchedulesBarView_BackgroundBox").HeightRequest));
 
         await app.TapView("SchedulesBarView");
 

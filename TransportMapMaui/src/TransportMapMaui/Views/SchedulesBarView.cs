@@ -13,14 +13,13 @@ namespace TransportMapMaui.Views
     {
         static readonly double CORNER_RADIUS = 12;
         static readonly double SCHEDULE_LABEL_HEIGHT = 25;
+        static readonly double BACKGROUND_LABEL_PADDING = 4;
         /// <summary>
         /// The bar's height is the search field's height plus its top and bottom margins, plus room
         /// for the title label.
         /// </summary>
         static readonly double SCHEDULE_BAR_HEIGHT = SearchView.SEARCH_HEIGHT + 2 * SearchView.SEARCH_HEIGHT_MARGIN +
                                                         SCHEDULE_LABEL_HEIGHT + BACKGROUND_LABEL_PADDING;
-
-        static readonly double BACKGROUND_LABEL_PADDING = 4;
 
         private readonly BoxView BackgroundBox;
         private readonly Label TitleLabel;
