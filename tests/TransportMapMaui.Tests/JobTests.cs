@@ -89,6 +89,8 @@ public class JobTests
     public async Task SelectingAStationFromSearchMarksItAndFliesThere()
     {
         using var app = await AppDriver.StartAsync();
+        await app.TapStation(101);
+        await app.TapStation(103);
 
         await app.Do(() => app.View<Entry>("SearchView_SearchBar").Text = "Rathaus");
         var station = app.Ui(() => Assert.Single(app.ViewModel.StationSearchResults));
@@ -99,6 +101,8 @@ public class JobTests
             Assert.Equal("104", app.ViewModel.SelectedStation!.Properties["STATIONID"]);
             Assert.Equal("104", Assert.Single(app.Map.Sources.Single(s => s.Id == "s-station-sel").Features).Properties["STATIONID"]);
             Assert.Equal(15, app.Map.CameraOptions.Zoom);
+            // The way's A and B stay at full opacity while the rest of the network is dimmed.
+            Assert.Equal(1, Convert.ToDouble(((MapboxMaui.Styles.CircleLayer)app.Map.Layers.Single(l => l.Id == "l-station-hl")).CircleOpacity!.Value));
         });
 
         await app.Execute(vm => vm.DeselectAllCommand);

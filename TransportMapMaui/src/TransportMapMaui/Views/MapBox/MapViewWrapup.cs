@@ -409,8 +409,8 @@ namespace TransportMapMaui.Views.MapBox
             {
                 var view = (MapViewWrapup)bindable;
                 view.SourceManager?.UpdateSelectedStationDataSource(view.SelectedStation);
-                // A selection dims lines and labels but does not set the StationsAcross layers
-                // back to 1, unlike the other highlight handlers.
+                // A selection dims lines and labels, then sets the StationsAcross layers back to
+                // 1, like the other highlight handlers.
                 if (view.SelectedStation == null &&
                     (view.StationsAcross == null || !view.StationsAcross.Any()))
                 {
@@ -420,6 +420,7 @@ namespace TransportMapMaui.Views.MapBox
                 {
                     view.LayerManager?.SetOpacity(AllLayersForMaxOpacity, MapProperties.FADED_OPACITY);
                     view.LayerManager?.SetOpacity(AllLayersForMiddleOpacity, MapProperties.FADED_OPACITY_STATIONS);
+                    view.LayerManager?.SetOpacity(AllLayersForStationsAcross, 1f);
                 }
 
             });
