@@ -321,7 +321,11 @@ public class JobTests
 
         await app.Menu(Strings.settings_location_off);
         Assert.False(app.Host.Services.GetRequiredService<ISettingsService>().AllowGpsLocation);
-        app.Ui(() => Assert.Null(app.ViewModel.CurrentLocation));
+        app.Ui(() =>
+        {
+            Assert.Null(app.ViewModel.CurrentLocation);
+            Assert.Empty(app.Map.Sources.Single(s => s.Id == "s-user-location").Features);
+        });
     }
 
     [Fact]

@@ -103,10 +103,8 @@ namespace TransportMapMaui.Views.MapBox
                 propertyChanged: (bindable, oldValue, newValue) =>
                 {
                     var view = (MapViewWrapup)bindable;
-                    if (newValue is not Location currentLocation)
-                        return;
-                    // A null location is ignored, so the marker stays at the last known position.
-                    view.SourceManager?.UpdateUserLocationSource(
+                    // A null location hands on a null feature, which clears the marker.
+                    view.SourceManager?.UpdateUserLocationSource(newValue is not Location currentLocation ? null :
                         FeatureProvider.GetCurrentLocationFeature(currentLocation.Latitude, currentLocation.Longitude));
                 });
 
