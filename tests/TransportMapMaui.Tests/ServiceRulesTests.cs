@@ -55,6 +55,7 @@ public class ServiceRulesTests
         Assert.Equal(new[] { "a", "b" }, reread.Select(r => r.ID));
         Assert.Equal(new long[] { 7, 8 }, reread[0].Stops);
         Assert.Equal("#FF0000", reread[0].ColorValueFrom);
+        Assert.Equal(("ic_transport_0_white_24dp", "ic_transport_0_black_24dp"), (reread[0].TypeIconFrom, reread[0].TypeIconTo));
         Assert.True(routes.IsRouteSaved("b"));
 
         routes.RemoveRoute(Route("a"));
@@ -136,7 +137,7 @@ public class ServiceRulesTests
     }
 
     private static TransportRoute Route(string id, params long[] stops) =>
-        new() { ID = id, ColorValueFrom = "#FF0000", ColorValueTo = "#00FF00", StationIdFrom = "A", StationIdTo = "B", Stops = stops };
+        new() { ID = id, ColorValueFrom = "#FF0000", ColorValueTo = "#FFD700", StationIdFrom = "A", StationIdTo = "B", Stops = stops };
 
     private sealed class MemoryPreferences : IPreferences
     {

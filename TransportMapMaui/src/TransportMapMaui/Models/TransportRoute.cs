@@ -82,8 +82,8 @@ namespace TransportMapMaui.Models
         private static string GetStationIcon(int typeID, Microsoft.Maui.Graphics.Color stationColor)
         {
             // Chooses black icons on light colours and white icons on dark ones, using the red
-            // plus green sum.
-            var color = stationColor.Red + stationColor.Green > 460 ? "black" : "white";
+            // plus green sum on the 0-255 scale (MAUI's components run from 0 to 1).
+            var color = (stationColor.Red + stationColor.Green) * 255 > 460 ? "black" : "white";
             // Resource name format: ic_transport_{type}_{black|white}_24dp.
             return $"ic_transport_{typeID}_{color}_24dp";
         }
