@@ -107,6 +107,23 @@ public class MapRulesTests
     }
 
     [Fact]
+    public async Task LinePlateTextTakesTheBadgesCounterColour()
+    {
+        using var host = await StartedApp.StartAsync();
+        var line = new TransportLine { ID = 3, TypeID = 4, NameC = "S3", ColorC = "7FBEF0" };
+        var pair = Pair(1, 3, St(1, 53.50, 10.00, "3", type: 4), St(2, 53.51, 10.01, "3", type: 4), type: 4);
+        pair.PairsStatA = "3";
+
+        var plate = Assert.Single(await host.Services.GetRequiredService<IDrawerService>()
+            .DrawLinesPlates(new Dictionary<int, ITransportLine> { [3] = line }, [pair])).Value;
+
+        // 7FBEF0 takes white text on a badge, so the plate's text is lighter than its colour.
+        var opaque = plate.Pixels.Where(p => p.Alpha == 255).ToList();
+        Assert.Contains(opaque, p => p.Red > 0xC0);
+        Assert.DoesNotContain(opaque, p => p.Red < 0x7F);
+    }
+
+    [Fact]
     public void AcrossFeatureFollowsTheSharedLineFromAToB()
     {
         var s = new[] { St(1, 53.50, 10.00, "1"), St(2, 53.51, 10.01, "1;2"), St(3, 53.52, 10.02, "1"), St(4, 53.53, 10.03, "1") };

@@ -476,7 +476,7 @@ public class DrawerService : IDrawerService
 	{
 		// The text colour is black or white depending on a weighted brightness of the badge colour
 		// compared with 0.73.
-		return (c.Red * 0.299 + c.Green * 0.587 + c.Blue * 0.144) * 1.05 > 0.73
+		return (c.Red * 0.299 + c.Green * 0.587 + c.Blue * 0.114) * 1.05 > 0.73
 			? Colors.Black
 			: Colors.White;
 	}
