@@ -418,6 +418,9 @@ public class JobTests
         await app.TapStation(204);
 
         await app.Press("TransportWaysView_ScaleToStart");
+        // Panned away, the same target is asked for again.
+        await app.Do(() => app.Map.CameraOptions = new CameraOptions { Center = new GeoJSON.Text.Geometry.Position(53.6, 10.1), Zoom = 15 });
+        await app.Press("TransportWaysView_ScaleToStart");
 
         app.Ui(() => Assert.Equal((MapProperties.MAP_START_LAT, (double?)MapProperties.MAP_START_ZOOM),
             ((float)app.Map.CameraOptions.Center.Latitude, app.Map.CameraOptions.Zoom)));

@@ -426,7 +426,12 @@ public class MapViewModel : ViewModelBase, IMapViewModel
     }
 
     private void FlyTo(double lat, double lon, double zoom)
-        => TargetCameraOptions = new CameraOptions { Center = new Position(lat, lon), Zoom = zoom };
+    {
+        // CameraOptions compares by value, so the target is cleared first: a target equal to the
+        // last one still flies there. The map view ignores the null.
+        TargetCameraOptions = null;
+        TargetCameraOptions = new CameraOptions { Center = new Position(lat, lon), Zoom = zoom };
+    }
 
     private void ScaleToStart()
         => FlyTo(MapProperties.MAP_START_LAT, MapProperties.MAP_START_LON, MapProperties.MAP_START_ZOOM);
