@@ -34,6 +34,8 @@ public class JobTests
             Assert.Equal(new[] { 1L, 2, 3, 4, 5 }, app.Map.Sources.Single(s => s.Id == "s-lines").Features
                 .Select(f => Convert.ToInt64(f.Properties["LINEID"])).Distinct().Order());
             Assert.Contains(app.Map.Images, i => i.Id == "101" && i.Bitmap != null);
+            // The plates are drawn before the line features, which carry their zoom.
+            Assert.Contains(app.Map.Sources.Single(s => s.Id == "s-lines").Features, f => f.Properties.TryGetValue("ZOOMID", out var zoom) && Convert.ToString(zoom) != "18");
             Assert.False(app.ViewModel.IsInProgress);
         });
         await app.Snack(Strings.trial_term_notice);

@@ -273,6 +273,9 @@ public class MapViewModel : ViewModelBase, IMapViewModel
             DistinctColors = distinctColors.ToDictionary(x => x.Value, x => x.Key);
             var distinct = DistinctColors;
             BorderLine = GetBorderLine();
+            // The plates are drawn first: drawing sets each pair's MinPlateZoom, which the line
+            // features carry; they reach the map at their own stage below.
+            var linesPlates = await _drawerService.DrawLinesPlates(_lines, _pairs);
             Lines = FeatureProvider.GetLineFeaturesAsync(_pairs, _colors, _labels, distinct);
             ProgressPercentage = 0.4;
 
@@ -286,7 +289,7 @@ public class MapViewModel : ViewModelBase, IMapViewModel
 
             StationsPlates = await _drawerService.DrawStationsPlates(_lines, mainStations);
             ProgressPercentage = 0.8;
-            LinesPlates = await _drawerService.DrawLinesPlates(_lines, _pairs);
+            LinesPlates = linesPlates;
             ProgressPercentage = 1;
         }
         finally
