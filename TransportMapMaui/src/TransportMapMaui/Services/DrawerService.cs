@@ -4,6 +4,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
+using TransportMapMaui.Extensions;
 using TransportMapMaui.Models;
 using SkiaSharp;
 using Microsoft.Maui;
@@ -474,11 +475,8 @@ public class DrawerService : IDrawerService
 
 	protected Microsoft.Maui.Graphics.Color GetCounterColor(Microsoft.Maui.Graphics.Color c)
 	{
-		// The text colour is black or white depending on a weighted brightness of the badge colour
-		// compared with 0.73.
-		return (c.Red * 0.299 + c.Green * 0.587 + c.Blue * 0.114) * 1.05 > 0.73
-			? Colors.Black
-			: Colors.White;
+		// The plate's text takes the badges' rule, so a line's plate and badge agree.
+		return c.ToCounterColor();
 	}
 }
 
