@@ -561,24 +561,13 @@ public class TransportWaysView : ContentView
     
     private void AddIsActiveChangedHandler(ActiveImageButton button)
     {
-        // The handler never awaits anything; it swaps the file suffix each time IsActive changes.
-        // The lambda's button parameter shadows the outer one.
-        button.PropertyChanged += async (bindable, args) =>
+        // The handler swaps the file suffix each time IsActive changes, by the same rule as the
+        // first image.
+        button.PropertyChanged += (bindable, args) =>
         {
-            if (args.PropertyName == nameof(ActiveImageButton.IsActive))
+            if (args.PropertyName == nameof(ActiveImageButton.IsActive) && bindable is ActiveImageButton activeButton)
             {
-                if (bindable is ActiveImageButton button)
-                {
-                    if (button.Source is FileImageSource fileImageSource)
-                    {
-                        string path = fileImageSource.File;
-                        string updatedPath = button.IsActive
-                            ? path.Replace(InactiveImageButtonSuffix, ActiveImageButtonSuffix)
-                            : path.Replace(ActiveImageButtonSuffix, InactiveImageButtonSuffix);
-                        
-                        button.Source = new FileImageSource { File = updatedPath };
-                    }
-                }
+                UpdateButtonImage(activeButton);
             }
         };
         
