@@ -137,6 +137,12 @@ public class MapRulesTests
         Assert.Equal(Path(s[3], s[2], s[1], s[0]), Path(feature));
         Assert.Equal("1ACROSS", feature.Properties["LINEID"]);
         Assert.Equal("st-m", feature.Properties["STYLE"]);
+
+        // The letters take the top line's colours; without a line they keep the layers' defaults.
+        var a = FeatureProvider.GetStationABFeatureAsync(s[3], 'A', way.TopLineID, Colors, Distinct, new Dictionary<long, ITransportStation>());
+        Assert.Equal(1, a.Properties["COLORID"]);
+        var lone = FeatureProvider.GetStationABFeatureAsync(s[3], 'A', 0, Colors, Distinct, new Dictionary<long, ITransportStation>());
+        Assert.False(lone.Properties.ContainsKey("COLORID"));
     }
 
     [Fact]

@@ -187,14 +187,13 @@ public static class FeatureProvider
             }
         }
 
-        // The contrast colour is only computed for a positive line id, but the colour lookup below
-        // runs for any id and throws if it is absent.
+        // The contrast colour and the colour id exist only for a positive line id; without a line
+        // the layers fall back to their default colours.
         if (topLineID > 0)
         {
             item.Properties.Add("ABCOLOR", Microsoft.Maui.Graphics.Color.FromArgb(colors[topLineID]).ToCounterColor() == Microsoft.Maui.Graphics.Colors.White ? "white" : "black");
+            item.Properties.Add("COLORID", distinctColors[colors[topLineID]]);
         }
-
-        item.Properties.Add("COLORID", distinctColors[colors[topLineID]]);
 
         // Commas in the name are replaced with spaces.
         item.Properties.Add("STATIONNAME", station.Name.Replace(",", " "));
