@@ -365,6 +365,11 @@ public class JobTests
         {
             Assert.Equal(MapboxMaui.Visibility.None, restarted.Map.Layers.Single(l => l.Id == "l-line-b").Visibility);
             Assert.Equal(MapboxMaui.Visibility.None, restarted.Map.Layers.Single(l => l.Id == "l-user-track").Visibility);
+            // A visibility set back to null leaves the layers as they are.
+            var wrapup = restarted.Host.Page!.GetVisualTreeDescendants().OfType<TransportMapMaui.Views.MapBox.MapViewWrapup>().Single();
+            wrapup.IsBusVisible = null;
+            wrapup.IsUserTrackVisible = null;
+            Assert.Equal(MapboxMaui.Visibility.None, restarted.Map.Layers.Single(l => l.Id == "l-line-b").Visibility);
         });
     }
 

@@ -500,9 +500,9 @@ namespace TransportMapMaui.Views.MapBox
                     // The value is kept and applied again whenever layers are added, since a
                     // rebuild gives them their default visibility. A later value overwrites it.
                     view._pendingUserTrackVisibility = (bool?)newValue;
-                    if (view.LayerManager != null)
+                    if (view.LayerManager != null && newValue is bool isVisible)
                     {
-                        view.ChangeLayerVisibility(new[] { "l-user-track" }, (bool)newValue);
+                        view.ChangeLayerVisibility(new[] { "l-user-track" }, isVisible);
                     }
                 });
 
@@ -522,12 +522,12 @@ namespace TransportMapMaui.Views.MapBox
                 {
                     var view = (MapViewWrapup)bindable;
                     view._pendingBusVisibility = (bool?)newValue;
-                    if (view.LayerManager != null)
+                    if (view.LayerManager != null && newValue is bool isVisible)
                     {
                         view.ChangeLayerVisibility(new[] { "l-line-b", "l-line-b-dash", "l-label-station-b",
                             "l-label-station-b-sel", "l-line-b-hl",
                             "l-line-b-dash", "l-line-b-dash-hl", "l-line-b-dash-sel", "l-line-b-sel", "l-station-b",
-                            "l-station-b-sel", "l-b-i-station-r" }, (bool)newValue);
+                            "l-station-b-sel", "l-b-i-station-r" }, isVisible);
                     }
                 });
 
