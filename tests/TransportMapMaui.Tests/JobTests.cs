@@ -381,6 +381,8 @@ public class JobTests
         string SavedRoutesImage() => app.Ui(() => ((FileImageSource)app.View<ImageButton>("TransportWaysView_SavedRoutesButton").Source).File);
         Assert.Equal("saved_routes_light", SavedRoutesImage());
 
+        // The theme change still arrives after a garbage collection.
+        GC.Collect();
         await app.Host.SetThemeAsync(AppTheme.Dark);
         await app.Until(() => app.Map.MapboxStyle == MapboxStyle.DARK && app.Map.Sources.Any(s => s.Id == "s-lines" && s.Features.Count > 0));
 

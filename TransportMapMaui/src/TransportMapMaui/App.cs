@@ -11,17 +11,22 @@ namespace TransportMapMaui;
 public class App : Application
 {
     private readonly IServiceProvider _services;
+    private readonly IStyleService _styleService;
 
     public App(IServiceProvider services, IStyleService styleService)
     {
         _services = services;
+        _styleService = styleService;
         Resources.MergedDictionaries.Add(new BaseTheme());
         ApplyTheme(RequestedTheme);
-        RequestedThemeChanged += (_, e) =>
-        {
-            ApplyTheme(e.RequestedTheme);
-            styleService.OnThemeHasBeenChanged(e.RequestedTheme);
-        };
+        // RequestedThemeChanged holds its handlers weakly, so the handler is a method of the app itself.
+        RequestedThemeChanged += OnRequestedThemeChanged;
+    }
+
+    private void OnRequestedThemeChanged(object? sender, AppThemeChangedEventArgs e)
+    {
+        ApplyTheme(e.RequestedTheme);
+        _styleService.OnThemeHasBeenChanged(e.RequestedTheme);
     }
 
     protected override Window CreateWindow(IActivationState? activationState)
